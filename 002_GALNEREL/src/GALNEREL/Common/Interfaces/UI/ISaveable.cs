@@ -1,0 +1,7 @@
+namespace Veldetec.GALNEREL.Common.Interfaces.UI
+{
+    public interface ISaveable
+    {
+        void Save();
+    }
+}

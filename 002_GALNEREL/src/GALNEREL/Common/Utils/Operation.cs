@@ -1,0 +1,10 @@
+namespace Veldetec.GALNEREL.Common.Utils
+{
+    public enum Operation
+    {
+        None,
+        Add,
+        Change,
+        Delete
+    }
+}

@@ -1,0 +1,36 @@
+namespace Veldetec.GALNEREL.Common.BusinessObjects
+{
+    public enum ErrorType
+    {
+        BLError,
+        SystemError,
+        ServiceError,
+        NoError,
+        PuttyError,
+        TryDualError,
+        FireWallError,
+        SSHStartError,
+        AuthorizationError,
+        ApplicationLoadingError,
+        MainFormLoadError,
+        UnreadNewsError,
+        SubscribeCallbacksAsyncError,
+        SubscribeCallbacksCompleted,
+        MainFormClosingError,
+        UnMapEventsError,
+        XETRATimeTickError,
+        NewsClientError,
+        CommunicationError,
+        AddOrderClientError,
+        PortfolioClientError,
+        ApplicationKillError,
+        KillInnerError,
+        GALNERELClientCloseError,
+        RegulationAddFreeTextError,
+        RegulationAddTransferError,
+        RegulationFreeTextViewError,
+        RegulationTransferVierError,
+        ProfileError,
+        Error
+    }
+}

@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+namespace Veldetec.GALNEREL.Common.BusinessObjects
+{
+    [DataContract]
+    public enum NewsClass
+    {
+        [EnumMember]
+        None,
+        [EnumMember]
+        A,
+        [EnumMember]
+        B,
+        [EnumMember]
+        C
+    }
+}

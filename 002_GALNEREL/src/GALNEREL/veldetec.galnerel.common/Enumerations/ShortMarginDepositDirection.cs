@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+
+namespace Veldetec.GALNEREL.Common.BusinessObjects
+{
+    [DataContract]
+    public enum ShortMarginDepositDirection
+    {
+        [EnumMember]
+        None,
+        [EnumMember]
+        Deposit,
+        [EnumMember]
+        DrawOut
+    }
+}

@@ -1,0 +1,9 @@
+namespace Veldetec.GALNEREL.Common.BusinessObjects
+{
+    public enum TransactionType
+    {
+        Insert,
+        Update,
+        Delete
+    }
+}

@@ -1,0 +1,10 @@
+namespace Veldetec.GALNEREL.Common.BusinessObjects
+{
+    public enum UserType
+    {
+        None,
+        PhysicalPerson,
+        Firm,
+        DemoUser
+    }
+}

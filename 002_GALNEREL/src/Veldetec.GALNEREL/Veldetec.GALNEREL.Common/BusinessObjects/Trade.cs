@@ -1,0 +1,6 @@
+namespace Veldetec.GALNEREL.Common.BusinessObjects
+{
+    class Trade
+    {
+    }
+}
