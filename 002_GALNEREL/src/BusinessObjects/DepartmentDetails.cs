@@ -2,7 +2,6 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
 {
     using System.Data.SqlTypes;
 
-    using Veldetec.GALNEREL.Common.DataBase.Interfaces;
     using System.Runtime.Serialization;
 
     /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Veldetec.GALNEREL.Common.Logic;
-using Veldetec.GALNEREL.Common.DatabaseAccess;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
 using Veldetec.GALNEREL.Common.BusinessObjects;

@@ -3,7 +3,6 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Veldetec.GALNEREL.Common.Customize;
     using System.Runtime.Serialization;
 
     [DataContract(Namespace = "http://veldetec.bg/GALNEREL")]

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Veldetec.GALNEREL.Common.BusinessObjects
+{
+    [DataContract(Namespace = "http://veldetec.bg/GALNEREL")]
+    public class RegulationStatusDetails
+    {
+    }
+}
