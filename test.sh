@@ -10,7 +10,7 @@ done
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 log=$(mktemp)
 status=0
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll 2>&1 | tee "$log" || status=$?
+xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none 2>&1 | tee "$log" || status=$?
 summary=$(grep -E 'Total: [0-9]+' "$log" | tail -n 1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
 errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")

@@ -97,7 +97,7 @@ namespace DravoTec.WinForms.CategBar
                     m_paintImageSmall.SetImage(m_imageSmall, 16, 16);
                 }
                 if (m_imageSmall == null)
-                    paint.drawFlags &= ~CategoryPaint.PaintFlags.Images;
+                    paint.drawFlags &= ~CategoryPaint.PaintFlags.Icon;
             }
         }
 
