@@ -6,6 +6,7 @@ namespace Veldetec.GALNEREL.Common.Exceptions
     [DataContract]
     public class NegativeBalanceException
     {
+        [DataMember]
         public DealDetails deal;
         public NegativeBalanceException(DealDetails d)
         {

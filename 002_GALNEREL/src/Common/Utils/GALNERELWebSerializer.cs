@@ -609,7 +609,7 @@ namespace Veldetec.GALNEREL.Common.Utils
         {
             XmlSerializer xmlSerializer = new XmlSerializer(type);
             FileStream fileStream = new FileStream(fileName, FileMode.Create);
-            xmlSerializer.Serialize((Stream)fileStream, (object)type);
+            xmlSerializer.Serialize((Stream)fileStream, Activator.CreateInstance(type));
             fileStream.Close();
         }
 

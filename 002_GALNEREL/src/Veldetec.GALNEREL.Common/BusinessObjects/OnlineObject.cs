@@ -183,7 +183,9 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
             PropertyInfo[] propertyInfo = objectType.GetProperties();
             foreach (PropertyInfo pi in propertyInfo)
             {
-                Add(new OnlineParam(pi.Name, GetValue(o, pi)));
+                object value = GetValue(o, pi);
+                List<OnlineObject> list = value as List<OnlineObject>;
+                Add(list != null ? new OnlineParam(pi.Name, list) : new OnlineParam(pi.Name, value));
             }
         }
 

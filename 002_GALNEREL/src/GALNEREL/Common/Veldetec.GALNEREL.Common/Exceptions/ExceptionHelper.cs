@@ -78,9 +78,9 @@ namespace Veldetec.GALNEREL.Common.Exceptions
             excDetails.UserId = userId;
             excDetails.LogType = logType;
             excDetails.MachineName = Environment.MachineName;
-            excDetails.MemberAccessed = exc.TargetSite != null ? exc.TargetSite.MemberType.GetType().Name : "Unavailable";
+            excDetails.MemberAccessed = exc.TargetSite != null ? exc.TargetSite.Name : "Unavailable";
             excDetails.ModuleType = moduleType;
-            excDetails.TypeName = exc.TargetSite != null ? exc.TargetSite.Name : "Unavailable";
+            excDetails.TypeName = exc.TargetSite != null ? exc.TargetSite.DeclaringType.Name : "Unavailable";
 
             Assembly entryAssembly = Assembly.GetEntryAssembly();
             if (entryAssembly == null)
@@ -182,9 +182,9 @@ namespace Veldetec.GALNEREL.Common.Exceptions
             excDetails.UserId = userId;
             excDetails.LogType = logType;
             excDetails.MachineName = Environment.MachineName;
-            excDetails.MemberAccessed = exc.TargetSite != null ? exc.TargetSite.MemberType.GetType().Name : "Unavailable";
+            excDetails.MemberAccessed = exc.TargetSite != null ? exc.TargetSite.Name : "Unavailable";
             excDetails.ModuleType = moduleType;
-            excDetails.TypeName = exc.TargetSite != null ? exc.TargetSite.Name : "Unavailable";
+            excDetails.TypeName = exc.TargetSite != null ? exc.TargetSite.DeclaringType.Name : "Unavailable";
 
             Assembly entryAssembly = Assembly.GetEntryAssembly();
             if (entryAssembly == null)

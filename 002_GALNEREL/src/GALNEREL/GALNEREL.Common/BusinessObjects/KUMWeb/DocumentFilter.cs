@@ -78,7 +78,7 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
         {
             Records = NOTINIT;
             DateFrom = new DateTime(1970, 1, 1);
-            DateTo = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 23, 59, 59, 99);
+            DateTo = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 23, 59, 59, 999);
         }
 
         /// <summary>

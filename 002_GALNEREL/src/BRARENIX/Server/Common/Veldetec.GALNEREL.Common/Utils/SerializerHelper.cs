@@ -160,7 +160,7 @@ namespace Veldetec.GALNEREL.Common.Utils
         {
             XmlSerializer serializer = new XmlSerializer(type);
             FileStream fileStream = new FileStream(fileName, FileMode.Create);
-            serializer.Serialize(fileStream, type);
+            serializer.Serialize(fileStream, Activator.CreateInstance(type));
             fileStream.Close();
         }
 
