@@ -394,6 +394,7 @@ namespace DravoTec.WinForms.CategBar
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			LayoutBar();
+			// Not disposed: the Graphics belongs to the paint event.
 			IGraphicsEx gx = new GraphicsEx(e.Graphics);
 			using (Brush back = new SolidBrush(BackColor))
 				gx.FillRectangle(back, ClientRectangle);
@@ -479,6 +480,14 @@ namespace DravoTec.WinForms.CategBar
 			category = captured;
 			if (category == null && selected != null && clientArea.Contains(x, y))
 				category = selected;
+			return HandlerOf(category);
+		}
+
+		/// <summary>
+		/// The one who takes the mouse of a category's client: the listener when there is one, else the client.
+		/// </summary>
+		private IDockableBarMouse HandlerOf(Category category)
+		{
 			if (category == null)
 				return null;
 			return MouseListener != null ? MouseListener : category.MouseHandler;
@@ -536,8 +545,9 @@ namespace DravoTec.WinForms.CategBar
 		protected override void OnMouseHover(EventArgs e)
 		{
 			base.OnMouseHover(e);
-			if (mouseClient != null && mouseClient.MouseHandler != null)
-				mouseClient.MouseHandler.OnMouseHover();
+			IDockableBarMouse handler = HandlerOf(mouseClient);
+			if (handler != null)
+				handler.OnMouseHover();
 		}
 
 		protected override void OnMouseLeave(EventArgs e)
@@ -554,7 +564,7 @@ namespace DravoTec.WinForms.CategBar
 
 		private void LeaveClient()
 		{
-			IDockableBarMouse handler = MouseListener != null ? MouseListener : mouseClient == null ? null : mouseClient.MouseHandler;
+			IDockableBarMouse handler = HandlerOf(mouseClient);
 			mouseClient = null;
 			if (handler != null)
 				handler.OnMouseLeave();
@@ -565,7 +575,7 @@ namespace DravoTec.WinForms.CategBar
 			base.OnMouseCaptureChanged(e);
 			if (captured != null && !Capture)
 			{
-				IDockableBarMouse handler = MouseListener != null ? MouseListener : captured.MouseHandler;
+				IDockableBarMouse handler = HandlerOf(captured);
 				captured = null;
 				if (handler != null)
 					handler.OnCancel();
