@@ -436,6 +436,9 @@ namespace DravoTec.WinForms.CategBar
 				selected.CategoryClient.Paint(gx, client, ColorsOf(selected));
 				gx.Clip = clip;
 			}
+			if (Border == DockBorder.Static)
+				using (Pen pen = new Pen(colors.Dark))
+					gx.DrawRectangle(pen, 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
 			stateFlags &= ~CategoryBarFlags.NeedsRepaint;
 			base.OnPaint(e);
 		}
