@@ -490,8 +490,7 @@ namespace Infragistics.Win.UltraWinGrid
                 UltraGridCell cell;
                 if (!cells.TryGetValue(key, out cell))
                 {
-                    row.Band.Columns[key].ToString();
-                    cell = new UltraGridCell(row, key);
+                    cell = new UltraGridCell(row, row.Band.Columns[key].Key);
                     cells.Add(key, cell);
                 }
                 return cell;

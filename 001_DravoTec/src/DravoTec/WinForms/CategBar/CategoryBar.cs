@@ -34,6 +34,7 @@ namespace DravoTec.WinForms.CategBar
 		private Category mouseClient;
 		private bool selectedActivated;
 		private Rectangle clientArea;
+		private Rectangle clientBounds;
 		private Size buttonSize;
 		private ColorButton colors = new ColorButton();
 		private ICategoryBarPainter painter;
@@ -320,14 +321,14 @@ namespace DravoTec.WinForms.CategBar
 			buttonSize = new Size(inner.Width, sizes.ItemHeight);
 			int used = PlaceHeaders(inner, sizes.ItemHeight, 0);
 			PlaceHeaders(inner, sizes.ItemHeight, Math.Max(0, inner.Height - used));
+			clientBounds = selected == null ? Rectangle.Empty : painter.AdjustRect(PainterRect.Child, clientArea);
 			if (selected != null && selected.CategoryClient != null)
 			{
 				ICategory client = selected.CategoryClient;
 				if (client.Painter != painter)
 					client.Painter = painter;
-				Rectangle bounds = painter.AdjustRect(PainterRect.Child, clientArea);
-				if (client.Bounds != bounds)
-					client.Bounds = bounds;
+				if (client.Bounds != clientBounds)
+					client.Bounds = clientBounds;
 			}
 			stateFlags &= ~CategoryBarFlags.NeedsLayout;
 		}
@@ -399,16 +400,10 @@ namespace DravoTec.WinForms.CategBar
 			using (Brush back = new SolidBrush(BackColor))
 				gx.FillRectangle(back, ClientRectangle);
 			Rectangle outer = painter.PaintExternal(gx, InnerRectangle, buttonSize, colors);
-			Rectangle client = Rectangle.Empty;
-			if (selected != null)
-			{
-				client = painter.AdjustRect(PainterRect.Child, clientArea);
-				if ((painter.Flags & PainterFlags.NoBackground) == 0)
-					using (Brush inside = new SolidBrush(InsideColor))
-						gx.FillRectangle(inside, clientArea);
-			}
+			if (selected != null && (painter.Flags & PainterFlags.NoBackground) == 0)
+				using (Brush inside = new SolidBrush(InsideColor))
+					gx.FillRectangle(inside, clientArea);
 
-			bool afterClient = false;
 			Category previous = null;
 			foreach (Category category in categories)
 			{
@@ -421,19 +416,18 @@ namespace DravoTec.WinForms.CategBar
 					state |= PainterItemStates.Current | PainterItemStates.Active;
 				if (category == hot && (stateFlags & CategoryBarFlags.HoverTracking) != 0)
 					state |= PainterItemStates.HotTrack;
-				if (afterClient)
+				if (previous != null && previous == selected)
 					state |= PainterItemStates.PrevActive;
 				Rectangle header = category.Bounds;
 				header.Width = outer.Width;
-				painter.PaintItem(gx, header, client, category, ColorsOf(category), state, buttonSize);
-				afterClient = category == selected;
+				painter.PaintItem(gx, header, clientBounds, category, ColorsOf(category), state, buttonSize);
 				previous = category;
 			}
 			if (selected != null && selected.CategoryClient != null)
 			{
 				Region clip = gx.Clip;
 				gx.Graphics.SetClip(clientArea);
-				selected.CategoryClient.Paint(gx, client, ColorsOf(selected));
+				selected.CategoryClient.Paint(gx, clientBounds, ColorsOf(selected));
 				gx.Clip = clip;
 			}
 			if (Border == DockBorder.Static)
