@@ -138,6 +138,7 @@ namespace Tests.DravoTec
         {
             public int Created;
             public TextBox Box;
+            public Size Min = new Size(50, 20);
             protected override Control CreateControl(Control parent)
             {
                 Created++;
@@ -145,7 +146,7 @@ namespace Tests.DravoTec
                 return Box;
             }
             protected override bool ShouldDestroyControl(CategoryStates state) { return false; }
-            protected override Size GetMinSize(IGraphicsEx gx) { return new Size(50, 20); }
+            protected override Size GetMinSize(IGraphicsEx gx) { return Min; }
         }
 
         [Fact]
@@ -176,6 +177,45 @@ namespace Tests.DravoTec
         }
 
         [Fact]
+        public void AClientGivenAfterLayoutIsActivatedAtTheNextLayout()
+        {
+            using (var host = new BarHost())
+            {
+                var category = host.Bar.Categories.Add();
+                category.Text = "Notes";
+                host.Paint();
+                Assert.Same(category, host.Bar.SelectedCategory);
+
+                var hosted = new TextBoxCategory();
+                category.Client = hosted;
+                host.Paint();
+                Assert.Equal(1, hosted.Created);
+                Assert.True(hosted.Box.Visible);
+            }
+        }
+
+        [Fact]
+        public void TheMinimumSizeFollowsTheHeadersAndTheSelectedClient()
+        {
+            using (var host = new BarHost())
+            {
+                var hosted = new TextBoxCategory { Min = new Size(190, 120) };
+                var category = host.Bar.Categories.Add();
+                category.Text = "Notes";
+                category.Client = hosted;
+                host.Paint();
+                Rectangle gaps = host.Bar.BorderGaps;
+                Assert.Equal(new Size(190 + gaps.Left + gaps.Width, category.Bounds.Height + 120 + gaps.Top + gaps.Height), host.Bar.MinimumSize);
+                Assert.True(host.Bar.Width >= 190);
+
+                hosted.Min = Size.Empty;
+                category.Text = new string('W', 60);
+                host.Paint();
+                Assert.True(host.Bar.MinimumSize.Width > 190);
+            }
+        }
+
+        [Fact]
         public void EachStylePicksItsPainterAndSwitchingBackRestoresTheBar()
         {
             using (var host = new BarHost())
@@ -191,6 +231,7 @@ namespace Tests.DravoTec
                 bar.Style = CategoryBarStyle.Round;
                 host.Paint();
                 Assert.IsType<CategoryBarPainter>(bar.Painter);
+                Assert.Equal(ControlPaint.Light(bar.Colors.Face), bar.Colors.Inside);
                 Assert.Equal(2, bar.BorderGap);
                 Assert.Equal(new Size(6, 2), bar.ButtonGap);
 

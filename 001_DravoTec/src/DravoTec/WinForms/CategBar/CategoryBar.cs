@@ -131,8 +131,19 @@ namespace DravoTec.WinForms.CategBar
 			{
 				ReleasePainter();
 				painter = value;
+				UpdatePainterColors();
 				RepaintBar();
 			}
+		}
+
+		/// <summary>
+		/// Hands the painter the ambient colours, as a system colour change does.
+		/// </summary>
+		private void UpdatePainterColors()
+		{
+			IAmbientNotification notification = painter as IAmbientNotification;
+			if (notification != null)
+				notification.UpdateColors(null);
 		}
 
 		private void ReleasePainter()
@@ -266,7 +277,7 @@ namespace DravoTec.WinForms.CategBar
 		internal void ActivateCategory(Category category, CategoryStates state, bool user)
 		{
 			if (category == selected)
-				selectedActivated = (state & CategoryStates.Active) != 0;
+				selectedActivated = (state & CategoryStates.Active) != 0 && category.CategoryClient != null;
 			if (category.CategoryClient != null)
 				category.CategoryClient.Activate(this, state, user);
 		}
@@ -317,9 +328,10 @@ namespace DravoTec.WinForms.CategBar
 
 			PainterSizes sizes = new PainterSizes();
 			painter.Recalculate(titleTextFont.Height, ref sizes);
+			int used = PlaceHeaders(InnerRectangle, sizes.ItemHeight, 0);
+			MinimumSize = CalcMinSize(used);
 			Rectangle inner = InnerRectangle;
 			buttonSize = new Size(inner.Width, sizes.ItemHeight);
-			int used = PlaceHeaders(inner, sizes.ItemHeight, 0);
 			PlaceHeaders(inner, sizes.ItemHeight, Math.Max(0, inner.Height - used));
 			clientBounds = selected == null ? Rectangle.Empty : painter.AdjustRect(PainterRect.Child, clientArea);
 			if (selected != null && selected.CategoryClient != null)
@@ -360,6 +372,30 @@ namespace DravoTec.WinForms.CategBar
 				previous = category;
 			}
 			return y - inner.Top;
+		}
+
+		/// <summary>
+		/// The least size that shows the visible headers, whose height is given, and the selected client.
+		/// </summary>
+		private Size CalcMinSize(int headersHeight)
+		{
+			Size min = new Size(0, headersHeight);
+			using (IGraphicsEx gx = new GraphicsEx(CreateGraphics()))
+			{
+				foreach (Category category in categories)
+				{
+					if (!category.Visible)
+						continue;
+					category.MinSize = painter.CalcMinSize(gx, category.Text, titleTextFont);
+					min.Width = Math.Max(min.Width, category.MinSize.Width);
+				}
+				if (selected != null && selected.CategoryClient != null)
+				{
+					Size client = selected.CategoryClient.CalcMinSize(gx);
+					min = new Size(Math.Max(min.Width, client.Width), min.Height + client.Height);
+				}
+			}
+			return new Size(min.Width + borderGaps.Left + borderGaps.Width, min.Height + borderGaps.Top + borderGaps.Height);
 		}
 
 		private Rectangle InnerRectangle
@@ -582,12 +618,10 @@ namespace DravoTec.WinForms.CategBar
 		protected override void OnSystemColorsChanged(EventArgs e)
 		{
 			base.OnSystemColorsChanged(e);
-			IAmbientNotification notification = painter as IAmbientNotification;
-			if (notification != null)
-				notification.UpdateColors(null);
+			UpdatePainterColors();
 			foreach (Category category in categories)
 			{
-				notification = category.CategoryClient as IAmbientNotification;
+				IAmbientNotification notification = category.CategoryClient as IAmbientNotification;
 				if (notification != null)
 					notification.UpdateColors(null);
 			}
