@@ -7,6 +7,17 @@ using Veldetec.GALNEREL.Common.Utils;
 
 namespace GalnerelExample
 {
+    /// <summary>The GALNEREL splash form; remembers the thread that shows it, so that Main can wait for it to end.</summary>
+    internal sealed class ExampleSplash : SpashForm
+    {
+        public static Thread ShowingThread;
+
+        public ExampleSplash()
+        {
+            ShowingThread = Thread.CurrentThread;
+        }
+    }
+
     internal static class Program
     {
         /// <summary>
@@ -17,7 +28,7 @@ namespace GalnerelExample
         {
             Splasher.Caption = "GALNEREL example";
             Splasher.OperationNumber = 3;
-            Splasher.Show(typeof(SpashForm));
+            Splasher.Show(typeof(ExampleSplash));
             Thread.Sleep(500);
 
             Splasher.Status = "Converting currency";
@@ -49,6 +60,7 @@ namespace GalnerelExample
             Thread.Sleep(300);
 
             Splasher.Close();
+            ExampleSplash.ShowingThread.Join();
             Console.WriteLine("Splash closed");
         }
     }
