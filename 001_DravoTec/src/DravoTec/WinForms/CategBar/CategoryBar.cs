@@ -298,9 +298,10 @@ namespace DravoTec.WinForms.CategBar
 		}
 
 		/// <summary>
-		/// Lays out the visible headers with the selected category's client between its header and the next.
+		/// Lays out the visible headers with the selected category's client between its header and the next;
+		/// measures the minimum size on the graphics given.
 		/// </summary>
-		private void LayoutBar()
+		private void LayoutBar(IGraphicsEx gx)
 		{
 			if (selected != null && (categories.IndexOf(selected) == -1 || !selected.Visible))
 			{
@@ -329,7 +330,7 @@ namespace DravoTec.WinForms.CategBar
 			PainterSizes sizes = new PainterSizes();
 			painter.Recalculate(titleTextFont.Height, ref sizes);
 			int used = PlaceHeaders(InnerRectangle, sizes.ItemHeight, 0);
-			MinimumSize = CalcMinSize(used);
+			MinimumSize = CalcMinSize(gx, used);
 			Rectangle inner = InnerRectangle;
 			buttonSize = new Size(inner.Width, sizes.ItemHeight);
 			PlaceHeaders(inner, sizes.ItemHeight, Math.Max(0, inner.Height - used));
@@ -377,23 +378,20 @@ namespace DravoTec.WinForms.CategBar
 		/// <summary>
 		/// The least size that shows the visible headers, whose height is given, and the selected client.
 		/// </summary>
-		private Size CalcMinSize(int headersHeight)
+		private Size CalcMinSize(IGraphicsEx gx, int headersHeight)
 		{
 			Size min = new Size(0, headersHeight);
-			using (IGraphicsEx gx = new GraphicsEx(CreateGraphics()))
+			foreach (Category category in categories)
 			{
-				foreach (Category category in categories)
-				{
-					if (!category.Visible)
-						continue;
-					category.MinSize = painter.CalcMinSize(gx, category.Text, titleTextFont);
-					min.Width = Math.Max(min.Width, category.MinSize.Width);
-				}
-				if (selected != null && selected.CategoryClient != null)
-				{
-					Size client = selected.CategoryClient.CalcMinSize(gx);
-					min = new Size(Math.Max(min.Width, client.Width), min.Height + client.Height);
-				}
+				if (!category.Visible)
+					continue;
+				category.MinSize = painter.CalcMinSize(gx, category.Text, titleTextFont);
+				min.Width = Math.Max(min.Width, category.MinSize.Width);
+			}
+			if (selected != null && selected.CategoryClient != null)
+			{
+				Size client = selected.CategoryClient.CalcMinSize(gx);
+				min = new Size(Math.Max(min.Width, client.Width), min.Height + client.Height);
 			}
 			return new Size(min.Width + borderGaps.Left + borderGaps.Width, min.Height + borderGaps.Top + borderGaps.Height);
 		}
@@ -410,7 +408,8 @@ namespace DravoTec.WinForms.CategBar
 		private void EnsureLayout()
 		{
 			if ((stateFlags & CategoryBarFlags.NeedsLayout) != 0)
-				LayoutBar();
+				using (IGraphicsEx gx = new GraphicsEx(CreateGraphics()))
+					LayoutBar(gx);
 		}
 
 		protected override void OnSizeChanged(EventArgs e)
@@ -430,9 +429,9 @@ namespace DravoTec.WinForms.CategBar
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			LayoutBar();
 			// Not disposed: the Graphics belongs to the paint event.
 			IGraphicsEx gx = new GraphicsEx(e.Graphics);
+			LayoutBar(gx);
 			using (Brush back = new SolidBrush(BackColor))
 				gx.FillRectangle(back, ClientRectangle);
 			Rectangle outer = painter.PaintExternal(gx, InnerRectangle, buttonSize, colors);
