@@ -65,6 +65,10 @@ namespace Tests.DravoTec
                 list.ImageBig = new Bitmap(128, 32);
                 list.Relayout(true, false, true);
                 Assert.Equal(36, list.paint.SizeImage.Height);
+
+                var early = new CategoryList { InterIconGap = 6 };
+                Assert.Equal(6, early.InterIconGap);
+                Assert.True(early.BackColor.IsEmpty);
             }
         }
 

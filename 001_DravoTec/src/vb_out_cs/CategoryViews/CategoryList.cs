@@ -160,7 +160,7 @@ namespace DravoTec.WinForms.CategBar
         {
             get
             {
-                if (paint.BackgroundColor.IsEmpty)
+                if (paint.BackgroundColor.IsEmpty && categoryBar != null)
                     return categoryBar.InsideColor;
                 return paint.BackgroundColor;
             }
@@ -738,7 +738,7 @@ namespace DravoTec.WinForms.CategBar
             paint.RecalcMultiHeight(m_items);
             UpdateScrollBar();
 
-            if (invalidate)
+            if (invalidate && categoryBar != null)
                 _InvalidateItem(null, true, true, 0);
         }
 
