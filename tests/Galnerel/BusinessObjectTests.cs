@@ -125,6 +125,14 @@ namespace Tests.Galnerel
             Assert.Equal(0m, user.ShortMarginGetMarginSurplus(shortSettings));
             Assert.Equal(0m, user.ShortMarginGetShortSurplus(margin));
             Assert.False(user.ShortMarginIsSupportingRequrementOK(ShortMarginDepositType.Short, margin, deposit, out total, out percentage));
+            Func<UserPortfolioDetails> shortPortfolio = () => new UserPortfolioDetails
+            {
+                IsActive = true,
+                UserFinData = new UserFinancialDataDetails { ShortDebit = 300 },
+                Shares = new List<PortfolioDetails> { new PortfolioDetails { ShortQty = -10, LastEmissionPrice = 10 } }
+            };
+            var shortSeller = new UserDetails { UserPortfolia = new List<UserPortfolioDetails> { shortPortfolio(), shortPortfolio() } };
+            Assert.Equal(400m, shortSeller.ShortMarginGetShortSecurity(shortSettings));
             user.UserPortfolia[0].IsActive = false;
             Assert.Equal(0m, user.ShortMarginGetMarginLoan(margin));
         }
@@ -249,6 +257,9 @@ namespace Tests.Galnerel
             Assert.True(filter.DoEqual(new DocumentFilter()));
             Assert.False(filter.DoEqual(new DocumentFilter { UserID = 3 }));
             Assert.Equal(3, filter.UserID);
+            filter.Records = 5;
+            new DocumentFilter();
+            Assert.Equal(5, filter.Records);
 
             var trade = new EmissionTradeHistoryDetails { SinglePrice = 11, PriceDelta = 1, NetChangePrice = 1, Qty = 3 };
             Assert.Equal(33m, trade.TotalAmount);

@@ -45,6 +45,10 @@ namespace Tests.Galnerel
             Assert.True(row.Cells[UI_Helpers.ButtonNames.ButtonAccept].Hidden);
             Assert.True(row.Cells[UI_Helpers.ButtonNames.ButtonReject].Hidden);
 
+            UI_Helpers.ChangeRowAppearance(grid, new OrderDetails { OrderID = 100, TradeTypeID = TradeType.BUY, OrderStatusID = OrderStatus.SentToBSE });
+            Assert.Equal(Color.Green, grid.Rows[0].Appearance.ForeColor);
+            Assert.False(grid.Rows[0].Cells[UI_Helpers.ButtonNames.ButtonReject].Hidden);
+
             UI_Helpers.ChangeRowAppearance(grid.Rows[0], new OrderDetails { TradeTypeID = TradeType.BUY, OrderStatusID = OrderStatus.Accepted });
             Assert.Equal(Color.Green, grid.Rows[0].Appearance.ForeColor);
             Assert.False(grid.Rows[0].Cells[UI_Helpers.ButtonNames.ButtonReject].Hidden);

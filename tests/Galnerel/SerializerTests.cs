@@ -61,6 +61,9 @@ namespace Tests.Galnerel
                 Assert.Equal("9", SerializerHelper.Open(file).Root.Element("DealID").Value);
                 Assert.Contains("<DealID>9</DealID>", SerializerHelper.ReadString(file));
                 Assert.Equal("DealDetails", SerializerHelper.OpenXmlDocument(SerializerHelper.ReadString(file)).Root.Name.LocalName);
+                string bulgarian = Path.Combine(dir, "bg.xml");
+                File.WriteAllText(bulgarian, "<a>Няма пари</a>");
+                Assert.Equal("<a>Няма пари</a>", SerializerHelper.ReadString(bulgarian));
 
                 string created = Path.Combine(dir, "created.xml");
                 SerializerHelper.CreateXml(created, typeof(DealDetails));

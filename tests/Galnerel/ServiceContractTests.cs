@@ -5,6 +5,8 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using Veldetec.GALNEREL.Common.BusinessObjects;
+using Veldetec.GALNEREL.Common.Exceptions;
+using Veldetec.GALNEREL.Common.Interfaces;
 using Xunit;
 
 namespace Tests.Galnerel
@@ -20,6 +22,11 @@ namespace Tests.Galnerel
             foreach (var contract in contracts)
             {
                 Assert.NotEmpty(ContractDescription.GetContract(contract).Operations);
+            }
+            foreach (var update in new[] { ContractDescription.GetContract(typeof(IStopOrders)).Operations.Find("StopOrdersUpdate"),
+                ContractDescription.GetContract(typeof(IMarketWatcherSingleService)).Operations.Find("UpdateMarketWatcher") })
+            {
+                Assert.Contains(update.Faults, fault => fault.DetailType == typeof(SessionExpirationException));
             }
 
             var user = new UserDetails

@@ -74,6 +74,7 @@ namespace Veldetec.GALNEREL.Common.Interfaces
         List<MarketWatcherDetails> MarketWatcherSelectByCurrentUser();
 
         [OperationContract]
+        [FaultContract(typeof(SessionExpirationException))]
         [FaultContract(typeof(FaultException))]
         MarketWatcherDetails UpdateMarketWatcher(MarketWatcherDetails details);
         #endregion

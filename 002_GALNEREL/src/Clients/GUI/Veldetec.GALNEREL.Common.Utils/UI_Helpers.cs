@@ -112,6 +112,10 @@ namespace Veldetec.GALNEREL.Common.Utils
                         row.Appearance.ForeColor = Color.Green;
                         SetButtonStatus(row, false, true, true);
                         break;
+                    case OrderStatus.SentToBSE:
+                        row.Appearance.ForeColor = Color.Green;
+                        SetButtonStatus(row, false, true, details.IsModifiedLocally);
+                        break;
                     case OrderStatus.Rejected:
                         row.Appearance.ForeColor = Color.Red;
                         SetButtonStatus(row, false, false, false);

@@ -38,6 +38,7 @@ namespace Veldetec.GALNEREL.Common.Interfaces
         /// <param name="sod">Детайли за Stop Order.</param>
         /// <returns>Детайли за обновената Stop Order.</returns>
         [OperationContract]
+        [FaultContract(typeof(SessionExpirationException))]
         StopOrderDetails StopOrdersUpdate(StopOrderDetails sod);
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
         private int _BranchID;
         private int _PageNumber;
         private int _PageSize;
-        private static int _records;
+        private int _records;
 
         [DataMember]
         public string DocumentName
@@ -68,7 +68,7 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
             set { _PageSize = value; }
         }
 
-        public static int  Records
+        public int  Records
         {
             get { return _records; }
             set { _records = value; }

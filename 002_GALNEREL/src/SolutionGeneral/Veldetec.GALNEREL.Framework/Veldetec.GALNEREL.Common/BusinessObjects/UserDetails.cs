@@ -493,7 +493,7 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
                         continue;
                     }
 
-                    marketValueOfAllShort += upd.Shares.Where(a =>
+                    marketValueOfAllShort = upd.Shares.Where(a =>
                         a.ShortQty.HasValue ||
                         a.ShortVirtualQty.HasValue).
                     Sum(w =>

@@ -281,7 +281,7 @@ namespace Veldetec.GALNEREL.Common.Utils
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
 
-            using (StreamReader reader = new StreamReader(fileName, Encoding.ASCII))
+            using (StreamReader reader = new StreamReader(fileName, Encoding.UTF8))
             {
                 doc.Load(reader);
             }
