@@ -7,54 +7,54 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
     /// </summary>
     public class ErrorInfo
     {
-        private ErrorType this_Type;
+        private ErrorType _type;
         /// <summary>
         /// Error type.
         /// </summary>
         public ErrorType Type
         {
-            get { return this_Type; }
-            set { this_Type = value; }
+            get { return _type; }
+            set { _type = value; }
         }
 
-        private int this_Number;
+        private int _number;
         /// <summary>
         /// Error number.
         /// </summary>
         public int Number
         {
-            get { return this_Number; }
-            set { this_Number = value; }
+            get { return _number; }
+            set { _number = value; }
         }
 
-        private string this_Message;
+        private string _message;
         /// <summary>
         /// Error message.
         /// </summary>
         public string Message
         {
-            get { return this_Message; }
-            set { this_Message = value; }
+            get { return _message; }
+            set { _message = value; }
         }
 
-        private string this_MessageBG;
+        private string _messageBG;
         /// <summary>
         /// Error message in bulgarian.
         /// </summary>
         public string MessageBG
         {
-            get { return this_MessageBG; }
-            set { this_MessageBG = value; }
+            get { return _messageBG; }
+            set { _messageBG = value; }
         }
 
-        private string this_MessageBody;
+        private string _messageBody;
         /// <summary>
         /// Error message body.
         /// </summary>
         public string MessageBody
         {
-            get { return this_MessageBody; }
-            set { this_MessageBody = value; }
+            get { return _messageBody; }
+            set { _messageBody = value; }
         }
 
         /// <summary>

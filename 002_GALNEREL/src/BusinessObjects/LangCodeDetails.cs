@@ -8,48 +8,48 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
     [DataContract(Namespace = "http://vendor.example/Trading")]
     public class LangCodeDetails
     {
-        private int this_LangCodeID;
+        private int _langCodeID;
         /// <summary>
         /// Language code id – references table LangCodes.
         /// </summary>
         [DataMember]
         public int LangCodeID
         {
-            get { return this_LangCodeID; }
-            set { this_LangCodeID = value; }
+            get { return _langCodeID; }
+            set { _langCodeID = value; }
         }
 
-        private string this_LanguageName;
+        private string _languageName;
         /// <summary>
         /// Language name – references table Languages.
         /// </summary>
         [DataMember]
         public string LanguageName
         {
-            get { return this_LanguageName; }
-            set { this_LanguageName = value; }
+            get { return _languageName; }
+            set { _languageName = value; }
         }
 
-        private long this_TheTimeStamp;
+        private long _theTimeStamp;
         /// <summary>
         /// The last time when the record has been changed.
         /// </summary>
         [DataMember]
         public long TheTimeStamp
         {
-            get { return this_TheTimeStamp; }
-            set { this_TheTimeStamp = value; }
+            get { return _theTimeStamp; }
+            set { _theTimeStamp = value; }
         }
 
-        private int this_ModifiedBy;
+        private int _modifiedBy;
         /// <summary>
         /// Last modifier.
         /// </summary>
         [DataMember]
         public int ModifiedBy
         {
-            get { return this_ModifiedBy; }
-            set { this_ModifiedBy = value; }
+            get { return _modifiedBy; }
+            set { _modifiedBy = value; }
         }
     }
 }

@@ -33,14 +33,14 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
         public OnlineObject(IDataReader dataReader)
         {
             CultureInfo formatInfo = new CultureInfo("bg-BG");
-            String curency = null;
+            String currency = null;
             for (int i = 0; i < dataReader.FieldCount; i++)
             {
 
                 if (dataReader.GetName(i) == "Currency")
                 {
-                    curency = (string)dataReader.GetValue(i);
-                    switch (curency)
+                    currency = (string)dataReader.GetValue(i);
+                    switch (currency)
                     {
                         case "USD":
                             formatInfo = new CultureInfo("en-US");
@@ -212,13 +212,13 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
                     default:
                         if (type.IndexOf("List") == 0 || type.IndexOf("[]") > -1)
                         {
-                            IEnumerable l1 = (IEnumerable)pi.GetValue(o, null);
-                            List<OnlineObject> l2 = new List<OnlineObject>();
-                            foreach (Object oo in l1)
+                            IEnumerable values = (IEnumerable)pi.GetValue(o, null);
+                            List<OnlineObject> objects = new List<OnlineObject>();
+                            foreach (Object oo in values)
                             {
-                                l2.Add(new OnlineObject(oo));
+                                objects.Add(new OnlineObject(oo));
                             }
-                            return l2;
+                            return objects;
                         }
                         else
                         {

@@ -33,7 +33,7 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
         /// <summary>
         /// Stores the service parameters in a hash container
         /// </summary>
-        private Dictionary<string, string> params1 = new Dictionary<string, string>();
+        private Dictionary<string, string> parameters = new Dictionary<string, string>();
 
         /// <param name="context">runtimeInfo</param>
         [OnSerializing()]
@@ -61,9 +61,9 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
         /// </summary>
         private void initDictionary()
         {
-            if (params1 == null)
+            if (parameters == null)
             {
-                params1 = new Dictionary<string, string>();
+                parameters = new Dictionary<string, string>();
             }
             if (onlineParam != null)
             {
@@ -76,20 +76,20 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
 
         public void AddParam(string name, string value)
         {
-            if (params1 == null)
+            if (parameters == null)
             {
                 initDictionary();
             }
-            params1[name] = value;
+            parameters[name] = value;
         }
 	
         public string GetParam(string name, string defaultVal)
         {
-            if (params1 == null) initDictionary();
+            if (parameters == null) initDictionary();
 
-            if (params1.ContainsKey(name))
+            if (parameters.ContainsKey(name))
             {
-                return (string) params1[name];
+                return parameters[name];
             }
             else
             {
@@ -99,11 +99,11 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
 
         public string GetParam(string name)
         {
-            if (params1 == null) initDictionary();
+            if (parameters == null) initDictionary();
 
-            if (params1.ContainsKey(name))
+            if (parameters.ContainsKey(name))
             {
-                return (string) params1[name];
+                return parameters[name];
             }
             else
             {

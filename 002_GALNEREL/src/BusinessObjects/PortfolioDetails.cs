@@ -9,235 +9,235 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
     [DataContract(Namespace = "http://vendor.example/Trading")]
     public class PortfolioDetails
     {
-        private int this_PortfolioID;
+        private int _portfolioID;
         /// <summary>
         /// Unique id of the Portfolio.
         /// </summary>
         [DataMember]
         public int PortfolioID
         {
-            get { return this_PortfolioID; }
-            set { this_PortfolioID = value; }
+            get { return _portfolioID; }
+            set { _portfolioID = value; }
         }
 
-        private int this_UserPortfolioID;
+        private int _userPortfolioID;
         /// <summary>
         /// Investor id of the Portfolio.
         /// </summary>
         [DataMember]
         public int UserPortfolioID // UD-72145
         {
-            get { return this_UserPortfolioID; }
-            set { this_UserPortfolioID = value; }
+            get { return _userPortfolioID; }
+            set { _userPortfolioID = value; }
         }
 
-        private int this_EmissionID;
+        private int _emissionID;
         /// <summary>
         /// Emission id the Portfolio.
         /// </summary>
         [DataMember]
         public int EmissionID
         {
-            get { return this_EmissionID; }
-            set { this_EmissionID = value; }
+            get { return _emissionID; }
+            set { _emissionID = value; }
         }
 
-        private int? this_PortfolioQty;
+        private int? _portfolioQty;
         /// <summary>
         /// Portfolio quantity.
         /// </summary>
         [DataMember]
         public int? PortfolioQty
         {
-            get { return this_PortfolioQty; }
-            set { this_PortfolioQty = value; }
+            get { return _portfolioQty; }
+            set { _portfolioQty = value; }
         }
 
-        private int? this_PortfolioVirtualQty;
+        private int? _portfolioVirtualQty;
         /// <summary>
         ///  Portfolio virtual quantity.
         /// </summary>
         [DataMember]
         public int? PortfolioVirtualQty
         {
-            get { return this_PortfolioVirtualQty; }
-            set { this_PortfolioVirtualQty = value; }
+            get { return _portfolioVirtualQty; }
+            set { _portfolioVirtualQty = value; }
         }
 
-        private int? this_BlockedQty;
+        private int? _blockedQty;
         /// <summary>
         /// Blocked quantity.
         /// </summary>
         [DataMember]
         public int? BlockedQty
         {
-            get { return this_BlockedQty; }
-            set { this_BlockedQty = value; }
+            get { return _blockedQty; }
+            set { _blockedQty = value; }
         }
 
-        private int? this_BlockedMarginQty;
+        private int? _blockedMarginQty;
         /// <summary>
         /// Blocked margin quantity.
         /// </summary>
         [DataMember]
         public int? BlockedMarginQty
         {
-            get { return this_BlockedMarginQty; }
-            set { this_BlockedMarginQty = value; }
+            get { return _blockedMarginQty; }
+            set { _blockedMarginQty = value; }
         }
 
-        private int? this_BlockedShortQty;
+        private int? _blockedShortQty;
         /// <summary>
         /// Blocked short quantity.
         /// </summary>
         [DataMember]
         public int? BlockedShortQty
         {
-            get { return this_BlockedShortQty; }
-            set { this_BlockedShortQty = value; }
+            get { return _blockedShortQty; }
+            set { _blockedShortQty = value; }
         }
 
-        private decimal? this_PortfolioAvgPrice;
+        private decimal? _portfolioAvgPrice;
         /// <summary>
         /// Portfolio average price.
         /// </summary>
         [DataMember]
         public decimal? PortfolioAvgPrice
         {
-            get { return this_PortfolioAvgPrice; }
-            set { this_PortfolioAvgPrice = value; }
+            get { return _portfolioAvgPrice; }
+            set { _portfolioAvgPrice = value; }
         }
 
-        private decimal? this_PortfolioAvgMarginPrice;
+        private decimal? _portfolioAvgMarginPrice;
         /// <summary>
         /// Portfolio average margin price.
         /// </summary>
         [DataMember]
         public decimal? PortfolioAvgMarginPrice
         {
-            get { return this_PortfolioAvgMarginPrice; }
-            set { this_PortfolioAvgMarginPrice = value; }
+            get { return _portfolioAvgMarginPrice; }
+            set { _portfolioAvgMarginPrice = value; }
         }
 
-        private decimal? this_PortfolioAvgShortPrice;
+        private decimal? _portfolioAvgShortPrice;
         /// <summary>
         /// Portfolio average short price.
         /// </summary>
         [DataMember]
         public decimal? PortfolioAvgShortPrice
         {
-            get { return this_PortfolioAvgShortPrice; }
-            set { this_PortfolioAvgShortPrice = value; }
+            get { return _portfolioAvgShortPrice; }
+            set { _portfolioAvgShortPrice = value; }
         }
 
-        private int? this_ShortQty;
+        private int? _shortQty;
         /// <summary>
         /// Short selling quantity.
         /// </summary>
         [DataMember]
         public int? ShortQty
         {
-            get { return this_ShortQty; }
-            set { this_ShortQty = value; }
+            get { return _shortQty; }
+            set { _shortQty = value; }
         }
 
-        private int? this_ShortVirtualQty;
+        private int? _shortVirtualQty;
         /// <summary>
         /// Short selling virtual quantity.
         /// </summary>
         [DataMember]
         public int? ShortVirtualQty
         {
-            get { return this_ShortVirtualQty; }
-            set { this_ShortVirtualQty = value; }
+            get { return _shortVirtualQty; }
+            set { _shortVirtualQty = value; }
         }
 
-        private int? this_MarginQty;
+        private int? _marginQty;
         /// <summary>
         /// Margin quantity.
         /// </summary>
         [DataMember]
         public int? MarginQty
         {
-            get { return this_MarginQty; }
-            set { this_MarginQty = value; }
+            get { return _marginQty; }
+            set { _marginQty = value; }
         }
 
-        private int? this_MarginVirtualQty;
+        private int? _marginVirtualQty;
         /// <summary>
         ///  Margin virtual quantity.
         /// </summary>
         [DataMember]
         public int? MarginVirtualQty
         {
-            get { return this_MarginVirtualQty; }
-            set { this_MarginVirtualQty = value; }
+            get { return _marginVirtualQty; }
+            set { _marginVirtualQty = value; }
         }
 
-        private long this_TheTimeStamp;
+        private long _theTimeStamp;
         /// <summary>
         /// The last time when the record has been changed.
         /// </summary>
         [DataMember]
         public long TheTimeStamp
         {
-            get { return this_TheTimeStamp; }
-            set { this_TheTimeStamp = value; }
+            get { return _theTimeStamp; }
+            set { _theTimeStamp = value; }
         }
 
-        private int this_ModifiedBy;
+        private int _modifiedBy;
         /// <summary>
         /// Last modifier.
         /// </summary>
         [DataMember]
         public int ModifiedBy
         {
-            get { return this_ModifiedBy; }
-            set { this_ModifiedBy = value; }
+            get { return _modifiedBy; }
+            set { _modifiedBy = value; }
         }
 
-        private decimal this_LastEmissionPrice;
+        private decimal _lastEmissionPrice;
         /// <summary>
         /// Last emission price.
         /// </summary>
         [DataMember]
         public decimal LastEmissionPrice
         {
-            get { return this_LastEmissionPrice; }
-            set { this_LastEmissionPrice = value; }
+            get { return _lastEmissionPrice; }
+            set { _lastEmissionPrice = value; }
         }
 
-        private decimal this_MarginPercentageMarketWeight;
+        private decimal _marginPercentageMarketWeight;
         /// <summary>
         /// Market value percentage of margin qty to total qty.
         /// </summary>
         [DataMember]
         public decimal MarginPercentageMarketWeight
         {
-            get { return this_MarginPercentageMarketWeight; }
-            set { this_MarginPercentageMarketWeight = value; }
+            get { return _marginPercentageMarketWeight; }
+            set { _marginPercentageMarketWeight = value; }
         }
 
-        private decimal this_ShortPercentageMarketWeight;
+        private decimal _shortPercentageMarketWeight;
         /// <summary>
         /// Market value percentage of short qty to total qty.
         /// </summary>
         [DataMember]
         public decimal ShortPercentageMarketWeight
         {
-            get { return this_ShortPercentageMarketWeight; }
-            set { this_ShortPercentageMarketWeight = value; }
+            get { return _shortPercentageMarketWeight; }
+            set { _shortPercentageMarketWeight = value; }
         }
 
-        private int this_UserID;
+        private int _userID;
         /// <summary>
         /// UserID
         /// </summary>
         [DataMember]
         public int UserID
         {
-            get { return this_UserID; }
-            set { this_UserID = value; }
+            get { return _userID; }
+            set { _userID = value; }
         }
 
         /// <summary>

@@ -653,12 +653,12 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
                         {
                             case ShortMarginDepositType.Margin:
                                 result += upd.Shares.Where(a => a.MarginQty.HasValue).
-                                    Sum(w => (decimal)(w.MarginQty.HasValue ? Math.Abs(w.MarginQty.Value) : 0) *
+                                    Sum(w => (w.MarginQty.HasValue ? Math.Abs(w.MarginQty.Value) : 0) *
                                     (w.PortfolioAvgMarginPrice.HasValue ? w.PortfolioAvgMarginPrice.Value : 0));
                                 break;
                             case ShortMarginDepositType.Short:
                                 result += upd.Shares.Where(a => a.ShortQty.HasValue).
-                                    Sum(w => (decimal)(w.ShortQty.HasValue ? Math.Abs(w.ShortQty.Value) : 0) *
+                                    Sum(w => (w.ShortQty.HasValue ? Math.Abs(w.ShortQty.Value) : 0) *
                                     (w.PortfolioAvgShortPrice.HasValue ? w.PortfolioAvgShortPrice.Value : 0));
                                 break;
                         }

@@ -2,7 +2,7 @@ using System;
 
 namespace Veldetec.GALNEREL.Common.Extensions
 {
-    public static class String
+    public static class StringHelper
     {
         /// <summary>
         ///  StringEmptyWhenNull

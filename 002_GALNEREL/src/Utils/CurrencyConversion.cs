@@ -15,11 +15,11 @@ namespace Veldetec.GALNEREL.Common.Utils
             get { return 1; }
         }
 
-        private int this_DecimalPlaces;
+        private int _decimalPlaces;
         public int DecimalPlaces
         {
-            get { return this_DecimalPlaces; }
-            private set { this_DecimalPlaces = value; }
+            get { return _decimalPlaces; }
+            private set { _decimalPlaces = value; }
         }
 
         private Currency fromCurrency;
@@ -61,11 +61,11 @@ namespace Veldetec.GALNEREL.Common.Utils
             private set { exchangeRate = value; }
         }
 
-        private int this_DecimalPlaces;
+        private int _decimalPlaces;
         public int DecimalPlaces
         {
-            get { return this_DecimalPlaces; }
-            private set { this_DecimalPlaces = value; }
+            get { return _decimalPlaces; }
+            private set { _decimalPlaces = value; }
         }
 
         private Currency fromCurrency;

@@ -28,7 +28,7 @@ namespace Veldetec.GALNEREL.Common.Utils
             BseTradeNo = aBseTradeNo;
 
 
-            if (!LenghtOfNumberIsValid(aBseTradeNo))
+            if (!LengthOfNumberIsValid(aBseTradeNo))
                 return;
 
             Regex regex = new Regex(DealBSENumberRegex);
@@ -46,7 +46,7 @@ namespace Veldetec.GALNEREL.Common.Utils
             }
         }
 
-        private static bool LenghtOfNumberIsValid(string number)
+        private static bool LengthOfNumberIsValid(string number)
         {
             return (number.Length == 17);
         }
@@ -70,7 +70,7 @@ namespace Veldetec.GALNEREL.Common.Utils
 
         public static bool DealBSENumberIsValid(string aBseTradeNo)
         {
-            if (!LenghtOfNumberIsValid(aBseTradeNo))
+            if (!LengthOfNumberIsValid(aBseTradeNo))
                 return false;
 
             Regex regex = new Regex(DealBSENumberRegex);

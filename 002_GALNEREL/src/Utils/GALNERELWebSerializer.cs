@@ -18,7 +18,6 @@ namespace Veldetec.GALNEREL.Common.Utils
         public static string BroadcastSerialize(object obj)
         {
             GALNERELWebBridge galnerelWebBridge = null;
-            string str = string.Empty;
             try
             {
                 if (obj == null)
@@ -114,10 +113,9 @@ namespace Veldetec.GALNEREL.Common.Utils
                     IndentChars = "\t"
                 };
                 XmlWriter xmlWriter = XmlWriter.Create(stringBuilder, settings);
-                new XmlSerializer(typeof(GALNERELWebBridge)).Serialize(xmlWriter, (object)galnerelWebBridge);
+                new XmlSerializer(typeof(GALNERELWebBridge)).Serialize(xmlWriter, galnerelWebBridge);
                 xmlWriter.Close();
-                str = stringBuilder.ToString();
-                return str;
+                return stringBuilder.ToString();
             }
             catch (Exception ex)
             {
@@ -128,7 +126,6 @@ namespace Veldetec.GALNEREL.Common.Utils
         public static string BroadcastSerialize(object obj, List<UserDetails> subscribers)
         {
             GALNERELWebBridge galnerelWebBridge = null;
-            string str = string.Empty;
             try
             {
                 if (obj == null)
@@ -225,10 +222,9 @@ namespace Veldetec.GALNEREL.Common.Utils
                     IndentChars = "\t"
                 };
                 XmlWriter xmlWriter = XmlWriter.Create(stringBuilder, settings);
-                new XmlSerializer(typeof(GALNERELWebBridge)).Serialize(xmlWriter, (object)galnerelWebBridge);
+                new XmlSerializer(typeof(GALNERELWebBridge)).Serialize(xmlWriter, galnerelWebBridge);
                 xmlWriter.Close();
-                str = stringBuilder.ToString();
-                return str;
+                return stringBuilder.ToString();
             }
             catch (Exception ex)
             {
@@ -239,7 +235,6 @@ namespace Veldetec.GALNEREL.Common.Utils
         public static string BroadcastSerialize(object obj, Operation actionType)
         {
             GALNERELWebBridge galnerelWebBridge = null;
-            string str = string.Empty;
             try
             {
                 if (obj == null)
@@ -334,10 +329,9 @@ namespace Veldetec.GALNEREL.Common.Utils
                     IndentChars = "\t"
                 };
                 XmlWriter xmlWriter = XmlWriter.Create(stringBuilder, settings);
-                new XmlSerializer(typeof(GALNERELWebBridge)).Serialize(xmlWriter, (object)galnerelWebBridge);
+                new XmlSerializer(typeof(GALNERELWebBridge)).Serialize(xmlWriter, galnerelWebBridge);
                 xmlWriter.Close();
-                str = stringBuilder.ToString();
-                return str;
+                return stringBuilder.ToString();
             }
             catch (Exception ex)
             {
@@ -348,7 +342,6 @@ namespace Veldetec.GALNEREL.Common.Utils
         public static string BroadcastSerialize(object obj, Operation actionType, List<UserDetails> subscribers)
         {
             GALNERELWebBridge galnerelWebBridge = null;
-            string str = string.Empty;
             try
             {
                 if (obj == null)
@@ -444,10 +437,9 @@ namespace Veldetec.GALNEREL.Common.Utils
                     IndentChars = "\t"
                 };
                 XmlWriter xmlWriter = XmlWriter.Create(stringBuilder, settings);
-                new XmlSerializer(typeof(GALNERELWebBridge)).Serialize(xmlWriter, (object)galnerelWebBridge);
+                new XmlSerializer(typeof(GALNERELWebBridge)).Serialize(xmlWriter, galnerelWebBridge);
                 xmlWriter.Close();
-                str = stringBuilder.ToString();
-                return str;
+                return stringBuilder.ToString();
             }
             catch (Exception ex)
             {
@@ -466,7 +458,7 @@ namespace Veldetec.GALNEREL.Common.Utils
                 if (string.IsNullOrEmpty(xml))
                     return null;
                 StringReader input = new StringReader(xml);
-                XmlReader xmlReader = XmlReader.Create((TextReader)input);
+                XmlReader xmlReader = XmlReader.Create(input);
                 obj = (GALNERELWebBridge)new XmlSerializer(typeof(GALNERELWebBridge)).Deserialize(xmlReader);
                 if (obj == null)
                     return null;
@@ -483,7 +475,6 @@ namespace Veldetec.GALNEREL.Common.Utils
         /// </summary>
         public static string XmlSerialize(object obj)
         {
-            string str = string.Empty;
             try
             {
                 if (obj == null)
@@ -498,8 +489,7 @@ namespace Veldetec.GALNEREL.Common.Utils
                 XmlWriter xmlWriter = XmlWriter.Create(stringBuilder, settings);
                 new XmlSerializer(obj.GetType()).Serialize(xmlWriter, obj);
                 xmlWriter.Close();
-                str = stringBuilder.ToString();
-                return str;
+                return stringBuilder.ToString();
             }
             catch (Exception ex)
             {
@@ -515,7 +505,7 @@ namespace Veldetec.GALNEREL.Common.Utils
                 if (string.IsNullOrEmpty(xml))
                     return null;
                 StringReader input = new StringReader(xml);
-                XmlReader xmlReader = XmlReader.Create((TextReader)input);
+                XmlReader xmlReader = XmlReader.Create(input);
                 XmlSerializer xmlSerializer = new XmlSerializer(T);
                 obj = xmlSerializer.Deserialize(xmlReader);
                 return obj;
@@ -531,11 +521,10 @@ namespace Veldetec.GALNEREL.Common.Utils
         /// </summary>
         public static void DataContractSerialize(object obj, Type T, string fileName)
         {
-            string str = string.Empty;
             try
             {
                 FileStream fileStream = new FileStream(fileName, FileMode.Create);
-                new DataContractSerializer(T).WriteObject((Stream)fileStream, obj);
+                new DataContractSerializer(T).WriteObject(fileStream, obj);
                 fileStream.Close();
             }
             catch (Exception ex)
@@ -553,7 +542,7 @@ namespace Veldetec.GALNEREL.Common.Utils
             try
             {
                 FileStream fileStream = new FileStream(fileName, FileMode.Open);
-                XmlDictionaryReader reader = XmlDictionaryReader.CreateTextReader((Stream)fileStream, new XmlDictionaryReaderQuotas());
+                XmlDictionaryReader reader = XmlDictionaryReader.CreateTextReader(fileStream, new XmlDictionaryReaderQuotas());
                 DataContractSerializer contractSerializer = new DataContractSerializer(T);
                 obj = contractSerializer.ReadObject(reader, true);
                 reader.Close();
@@ -561,7 +550,7 @@ namespace Veldetec.GALNEREL.Common.Utils
             }
             catch (Exception)
             {
-                return (object)null;
+                return null;
             }
             return obj;
         }
@@ -569,14 +558,14 @@ namespace Veldetec.GALNEREL.Common.Utils
         public static object XmlDeserialize(string xml, Type T, out ErrorInfo errInfo)
         {
             object obj = null;
-            bool flag = false;
-            errInfo = (ErrorInfo)null;
+            bool deserializeFailed = false;
+            errInfo = null;
             try
             {
                 if (string.IsNullOrEmpty(xml))
                     return null;
                 StringReader input = new StringReader(xml);
-                XmlReader xmlReader = XmlReader.Create((TextReader)input);
+                XmlReader xmlReader = XmlReader.Create(input);
                 XmlSerializer xmlSerializer = new XmlSerializer(T);
                 try
                 {
@@ -585,9 +574,9 @@ namespace Veldetec.GALNEREL.Common.Utils
                 }
                 catch (Exception)
                 {
-                    flag = true;
+                    deserializeFailed = true;
                 }
-                if (!flag)
+                if (!deserializeFailed)
                     return null;
                 xmlSerializer = new XmlSerializer(typeof(ErrorInfo));
                 obj = xmlSerializer.Deserialize(xmlReader);
@@ -609,7 +598,7 @@ namespace Veldetec.GALNEREL.Common.Utils
         {
             XmlSerializer xmlSerializer = new XmlSerializer(type);
             FileStream fileStream = new FileStream(fileName, FileMode.Create);
-            xmlSerializer.Serialize((Stream)fileStream, Activator.CreateInstance(type));
+            xmlSerializer.Serialize(fileStream, Activator.CreateInstance(type));
             fileStream.Close();
         }
 

@@ -23,8 +23,8 @@ namespace Veldetec.GALNEREL.Common.Utils
         {
             char resultChar = '\0';
 
-            uint randomNumber = this.GenerateNumber(array.Length - 1);
-            resultChar = array[randomNumber];
+            uint randomNumber = this.GenerateNumber(passwordChars.Length - 1);
+            resultChar = passwordChars[randomNumber];
 
             return resultChar;
         }
@@ -40,13 +40,13 @@ namespace Veldetec.GALNEREL.Common.Utils
             randomValue = BitConverter.ToUInt32(randomNumber, 0);
 
             double divisor = randomValue / (double)UInt32.MaxValue;
-            double multiplied = (double)(divisor * maxNumber);
+            double multiplied = divisor * maxNumber;
             result = (uint)multiplied;
 
             return result;
         }
 
-        private char[] array = "abcdefghijkmnpqrstuvwxyzABCDEFGHIJKLMNPQRSTUVWXYZ23456789".ToCharArray();
+        private char[] passwordChars = "abcdefghijkmnpqrstuvwxyzABCDEFGHIJKLMNPQRSTUVWXYZ23456789".ToCharArray();
 	
     }
 }
