@@ -241,7 +241,7 @@ namespace Tests.DravoTec
 
                 bar.Style = CategoryBarStyle.WinXP;
                 host.Paint();
-                Assert.IsType<DefaultCategoryPainter>(bar.Painter);
+                Assert.IsType<WinXPCategoryPainter>(bar.Painter);
                 Assert.Equal(new Rectangle(8, 1, 8, 8), bar.BorderGaps);
                 Assert.True(bar.titleTextFont.Bold);
                 Assert.Equal(Color.White.ToArgb(), bar.Colors.ActiveText.ToArgb());
@@ -249,7 +249,7 @@ namespace Tests.DravoTec
 
                 bar.Style = CategoryBarStyle.Standard;
                 host.Paint();
-                Assert.IsType<DefaultCategoryPainter2>(bar.Painter);
+                Assert.IsType<StandardCategoryPainter>(bar.Painter);
                 Assert.Equal(gaps, bar.BorderGaps);
                 Assert.Equal(buttonGap, bar.ButtonGap);
                 Assert.Same(title, bar.titleTextFont);

@@ -24,7 +24,7 @@ namespace DravoTec.WinForms.CategBar
 		internal Font categoryFont;
 		internal Font titleTextFont;
 		internal int columnCount = 2;
-		internal LayoutFlags frameType = LayoutFlags.Pattern101;
+		internal LayoutFlags frameType = LayoutFlags.Raised;
 		internal DockBorder Border;
 
 		private Categories categories;
@@ -108,13 +108,13 @@ namespace DravoTec.WinForms.CategBar
 				switch (value)
 				{
 					case CategoryBarStyle.WinXP:
-						Painter = new DefaultCategoryPainter(this);
+						Painter = new WinXPCategoryPainter(this);
 						break;
 					case CategoryBarStyle.Round:
 						Painter = new CategoryBarPainter(this, CategoryBarStyle.Round);
 						break;
 					default:
-						Painter = new DefaultCategoryPainter2(this);
+						Painter = new StandardCategoryPainter(this);
 						break;
 				}
 			}

@@ -14,22 +14,22 @@ namespace DravoTec.WinForms.CategBar
 		private const int THEME_COUNT = 3;
 		private const int AREAS_PER_THEME = 8;
 
-		private CategoryBar m_cbar;
+		private CategoryBar bar;
 		private Bitmap mask;
 		private Bitmap border;
 		private Rectangle[] allAreas;
 		private PainterSegment[] areaSet;
 		private ImageAttributes inactive;
-		private Color inactaint;
-		private PainterOptions style2;
-		private Rectangle m_borderInset;
-		private int gap;
-		private Size size;
-		private ColorButton buttonColors;
+		private Color inactiveTint;
+		private PainterOptions options;
+		private Rectangle borderInset;
+		private int savedBorderGap;
+		private Size savedButtonGap;
+		private ColorButton savedColors;
 		
 		public CategoryBarPainter(CategoryBar cbar, CategoryBarStyle style)
 		{
-			m_cbar = cbar;
+			bar = cbar;
 			
 			// Read UI
 			IBitmapCache src = new ResourceImageSource("Res.", style.ToString());
@@ -37,8 +37,8 @@ namespace DravoTec.WinForms.CategBar
 			border = src.GetBitmap("Border.bmp");
 			mask = src.GetBitmap("Mask.bmp");
 			mask.MakeTransparent(Color.Black);
-			style2 = (PainterOptions)src.GetCount();
-			m_borderInset = ReadRect(src);
+			options = (PainterOptions)src.GetCount();
+			borderInset = ReadRect(src);
 			int borderGap = src.GetCount();
 			Size buttonInset = new Size(src.GetCount(), src.GetCount());
 			
@@ -55,68 +55,68 @@ namespace DravoTec.WinForms.CategBar
 			
 			// Remember the user settings
 			areaSet[0].style |= SegmentFlags.Highlighted;
-			gap = m_cbar.BorderGap;
-			size = m_cbar.ButtonGap;
-			buttonColors = m_cbar.Colors.Duplicate();
+			savedBorderGap = bar.BorderGap;
+			savedButtonGap = bar.ButtonGap;
+			savedColors = bar.Colors.Duplicate();
 
 			// Override user settings
-			m_cbar.BorderGap = borderGap;
-			m_cbar.ButtonGap = buttonInset;
+			bar.BorderGap = borderGap;
+			bar.ButtonGap = buttonInset;
 			
-			m_cbar.stateFlags &= ~(CategoryBar.CategoryBarFlags.HoverTracking | CategoryBar.CategoryBarFlags.NeedsLayout);
+			bar.stateFlags &= ~(CategoryBar.CategoryBarFlags.HoverTracking | CategoryBar.CategoryBarFlags.NeedsLayout);
 		}
 
-        Rectangle ICategoryBarPainter.PaintExternal(IGraphicsEx ieg, Rectangle xywh, Size external, ColorButton columns)
+        Rectangle ICategoryBarPainter.PaintExternal(IGraphicsEx graphics, Rectangle rect, Size external, ColorButton colors)
         {
             // ignored
-			return xywh;
+			return rect;
 		}
 
-		void ICategoryBarPainter.PaintItem(IGraphicsEx ieg, Rectangle inclusive, Rectangle exclusive, Category category, ColorButton colors, PainterItemStates itemState, Size external)
+		void ICategoryBarPainter.PaintItem(IGraphicsEx graphics, Rectangle inclusive, Rectangle exclusive, Category category, ColorButton colors, PainterItemStates itemState, Size external)
 		{
-			Graphics etc = ieg.Graphics;
+			Graphics g = graphics.Graphics;
 			bool current = ((itemState & PainterItemStates.Current) != 0);
 			int inset;
 			if ((itemState & PainterItemStates.Active) != 0)
 			{
-				if ((this.style2 & PainterOptions.Bordered) != 0)
+				if ((this.options & PainterOptions.Bordered) != 0)
 				{
-					ExpandRect(ref exclusive, ref m_borderInset, ModeFlags.Option1 | ModeFlags.Option2 | ModeFlags.Option4);
+					ExpandRect(ref exclusive, ref borderInset, ModeFlags.Left | ModeFlags.Right | ModeFlags.Bottom);
 					inset = exclusive.Y - inclusive.Y;
 					exclusive.Y -= inset;
 					exclusive.Height += inset;
 				}
-				areaSet[0].Paint(etc, ref exclusive, m_cbar.Colors.Inside);
+				areaSet[0].Paint(g, ref exclusive, bar.Colors.Inside);
 			}
 			
-			if (current && (style2 & PainterOptions.Bordered) != 0)
+			if (current && (options & PainterOptions.Bordered) != 0)
 			{
-				ModifyRect(ref inclusive, ref m_borderInset, ModeFlags.Option1 | ModeFlags.Option2 | ModeFlags.Option3);
+				ModifyRect(ref inclusive, ref borderInset, ModeFlags.Left | ModeFlags.Right | ModeFlags.Top);
 			}
 			
 			PainterSegment[] areas = areaSet;
 			int index = current ? 1 : 2;
-			areas[index].Paint(etc, ref inclusive, colors.Face);
-			m_cbar.DrawCategoryText(ieg, inclusive, category, colors, false, current);
+			areas[index].Paint(g, ref inclusive, colors.Face);
+			bar.DrawCategoryText(graphics, inclusive, category, colors, false, current);
 		}
-		int ICategoryBarPainter.PaintSeparator(IGraphicsEx ieg, ColorButton colors, Rectangle c, int pos, bool pale)
+		int ICategoryBarPainter.PaintSeparator(IGraphicsEx graphics, ColorButton colors, Rectangle bounds, int pos, bool pale)
 		{
 			const int verticalMargin = 3;
 			
-			Pen border;
+			Pen pen;
 
 			// draw top
-			border = new Pen(colors.DarkerColor);
-			ieg.DrawLine(Pens.White, c.X + 1, pos, c.Right - 2, pos);
+			pen = new Pen(colors.DarkerColor);
+			graphics.DrawLine(Pens.White, bounds.X + 1, pos, bounds.Right - 2, pos);
 
 			// draw middle
 			pos++;
-			ieg.DrawLine(border, c.X, pos, c.Right, pos);
+			graphics.DrawLine(pen, bounds.X, pos, bounds.Right, pos);
 
 			// draw bottom
 			pos++;
-			ieg.DrawLine(Pens.White, c.X + 1, pos, c.Right - 2, pos);
-			border.Dispose();
+			graphics.DrawLine(Pens.White, bounds.X + 1, pos, bounds.Right - 2, pos);
+			pen.Dispose();
 			
 			// return netto
 			return verticalMargin;
@@ -125,36 +125,36 @@ namespace DravoTec.WinForms.CategBar
 		void ICategoryBarPainter.Recalculate(int focusThickness, ref PainterSizes outSizes)
 		{
 			PainterSegment disabled = areaSet[2];
-			int gap = focusThickness + disabled.bounds.Top + disabled.bounds.Bottom + 2*m_cbar.columnCount;
+			int gap = focusThickness + disabled.bounds.Top + disabled.bounds.Bottom + 2*bar.columnCount;
 			outSizes.ItemHeight = Math.Max(gap + 2, disabled.size.Height);
 		}
 		
-		Rectangle ICategoryBarPainter.AdjustRect(PainterRect place, Rectangle xywh)
+		Rectangle ICategoryBarPainter.AdjustRect(PainterRect place, Rectangle rect)
 		{
 			switch(place)
 			{
 				case PainterRect.Child:
-					ModifyRect(ref xywh, ref m_borderInset, ModeFlags.Option1 | ModeFlags.Option2 | ModeFlags.Option4);
+					ModifyRect(ref rect, ref borderInset, ModeFlags.Left | ModeFlags.Right | ModeFlags.Bottom);
 					break;
 				
 				case PainterRect.ChildToBorder:
-					xywh.X += 1;
-					xywh.Width -= 2;
+					rect.X += 1;
+					rect.Width -= 2;
 					break;
 				
 				case PainterRect.Scroll:
-					xywh.X -= 1;
-					xywh.Y += 2;
-					xywh.Height -= 6;
+					rect.X -= 1;
+					rect.Y += 2;
+					rect.Height -= 6;
 					break;
 			}
-			return	xywh;
+			return	rect;
 		}
-		Size ICategoryBarPainter.CalcMinSize(IGraphicsEx ieg, string text, Font font)
+		Size ICategoryBarPainter.CalcMinSize(IGraphicsEx graphics, string text, Font font)
 		{
-			Size text2 = ieg.MeasureString(text, font).ToSize();
-			text2.Width += 6 + 6;
-			return text2;
+			Size textSize = graphics.MeasureString(text, font).ToSize();
+			textSize.Width += 6 + 6;
+			return textSize;
 		}
 		PainterFlags ICategoryBarPainter.Flags
 		{
@@ -180,32 +180,32 @@ namespace DravoTec.WinForms.CategBar
 		void ICategoryBarPainter.RestoreCategoryBar()
 		{
             // Restore fields set in constructor
-            m_cbar.BorderGap = this.gap;
-			m_cbar.ButtonGap = this.size;
+            bar.BorderGap = this.savedBorderGap;
+			bar.ButtonGap = this.savedButtonGap;
 
-            ColorHelper.CopyColors(m_cbar.Colors, buttonColors);
+            ColorHelper.CopyColors(bar.Colors, savedColors);
 
             // Restore fields from user setting
-            ItemOptions flags = m_cbar.Colors.Flags;
-			if ((flags & ItemOptions.Flag8) == 0)
+            ItemOptions flags = bar.Colors.Flags;
+			if ((flags & ItemOptions.Inside) == 0)
 			{
-				m_cbar.Colors.Inside = buttonColors.Inside;
+				bar.Colors.Inside = savedColors.Inside;
 			}
 			
             // Restore other user settings
-			m_cbar.Colors.Flags = flags;
+			bar.Colors.Flags = flags;
 		}
 		void IAmbientNotification.UpdateColors(IAmbientDisplay source)
 		{
 			// update colors from either ambient source or component
-			ColorHelper.ApplyAmbientScheme(source, m_cbar.Colors, buttonColors);
+			ColorHelper.ApplyAmbientScheme(source, bar.Colors, savedColors);
 			
-			if ((buttonColors.Flags & ItemOptions.Flag8) == 0)
+			if ((savedColors.Flags & ItemOptions.Inside) == 0)
 			{
-				m_cbar.Colors.Inside = ColorHelper.LightShade(m_cbar.Colors.Face);
+				bar.Colors.Inside = ColorHelper.LightShade(bar.Colors.Face);
 			}
-			m_cbar.Colors.Flags = buttonColors.Flags;
-			SetColors(m_cbar.Colors.Face);
+			bar.Colors.Flags = savedColors.Flags;
+			SetColors(bar.Colors.Face);
 			
 			foreach (PainterSegment set in areaSet)
 			{
@@ -224,57 +224,57 @@ namespace DravoTec.WinForms.CategBar
 			}
 		}
 		
-		private void SetColors(Color inct)
+		private void SetColors(Color tint)
 		{
 			if (inactive != null)
 			{
 				this.inactive.Dispose();
 			}
-			this.inactaint = inct;
-			this.inactive = CreateColorify(inactaint);
+			this.inactiveTint = tint;
+			this.inactive = CreateColorify(inactiveTint);
 		}
 		
-		static void ModifyRect(ref Rectangle max, ref Rectangle inc, ModeFlags flg)
+		static void ModifyRect(ref Rectangle rect, ref Rectangle inset, ModeFlags sides)
 		{
-			if ((flg & ModeFlags.Option1) != 0)
+			if ((sides & ModeFlags.Left) != 0)
 			{
-				max.X += inc.Left;
-                max.Width -= inc.Left;
+				rect.X += inset.Left;
+                rect.Width -= inset.Left;
 			}
-			if ((flg & ModeFlags.Option2) != 0)
+			if ((sides & ModeFlags.Right) != 0)
 			{
-				max.Width -= inc.Right;
+				rect.Width -= inset.Right;
 			}
-			if ((flg & ModeFlags.Option3) != 0)
+			if ((sides & ModeFlags.Top) != 0)
 			{
-				max.Y += inc.Top;
-                max.Height -= inc.Top;
+				rect.Y += inset.Top;
+                rect.Height -= inset.Top;
 			}
-			if ((flg & ModeFlags.Option4) != 0)
+			if ((sides & ModeFlags.Bottom) != 0)
 			{
-                max.Height -= inc.Bottom;
+                rect.Height -= inset.Bottom;
 			}
 		}
 		
-		static void ExpandRect(ref Rectangle max, ref Rectangle inc, ModeFlags flg)
+		static void ExpandRect(ref Rectangle rect, ref Rectangle inset, ModeFlags sides)
 		{
-			if ((flg & ModeFlags.Option1) != 0)
+			if ((sides & ModeFlags.Left) != 0)
 			{
-				max.X -= inc.Left;
-                max.Width += inc.Left;
+				rect.X -= inset.Left;
+                rect.Width += inset.Left;
 			}
-			if ((flg & ModeFlags.Option2) != 0)
+			if ((sides & ModeFlags.Right) != 0)
 			{
-				max.Width += inc.Right;
+				rect.Width += inset.Right;
 			}
-			if ((flg & ModeFlags.Option3) != 0)
+			if ((sides & ModeFlags.Top) != 0)
 			{
-				max.Y -= inc.Top;
-                max.Height += inc.Top;
+				rect.Y -= inset.Top;
+                rect.Height += inset.Top;
 			}
-			if ((flg & ModeFlags.Option4) != 0)
+			if ((sides & ModeFlags.Bottom) != 0)
 			{
-                max.Height += inc.Bottom;
+                rect.Height += inset.Bottom;
 			}
 		}
 		
@@ -292,11 +292,11 @@ namespace DravoTec.WinForms.CategBar
 		
 		private static Rectangle ReadRect(IBitmapCache src)
 		{
-			int a = src.GetCount();
-			int b = src.GetCount();
-			int c = src.GetCount();
-			int d = src.GetCount();
-			return new Rectangle(a, b, c-a, d-b);
+			int left = src.GetCount();
+			int top = src.GetCount();
+			int right = src.GetCount();
+			int bottom = src.GetCount();
+			return new Rectangle(left, top, right-left, bottom-top);
 		}
 
 		[Flags()]
@@ -349,7 +349,7 @@ namespace DravoTec.WinForms.CategBar
             internal int LayoutSegment(IBitmapCache src, int stacking, Rectangle[] allAreas, ref int allIdx)
             {
                 // Metrics
-                int width = 0;
+                int height = 0;
                 this.firstIndex = allIdx;
                 this.style = (SegmentFlags)src.GetCount();
                 this.size = new Size(src.GetCount(), src.GetCount());
@@ -357,7 +357,7 @@ namespace DravoTec.WinForms.CategBar
                 int pos = 0;
                 string[] metricArray = src.GetName().Split(',');
 
-                // Read rectangles (width-maximum column)
+                // Read rectangles (height-maximum column)
                 var ci = System.Globalization.CultureInfo.InvariantCulture;
                 for (int j = 0; j < 16; j++)
                 {
@@ -366,52 +366,52 @@ namespace DravoTec.WinForms.CategBar
                     allAreas[allIdx] = new Rectangle(pos, stacking, w, h);
 
                     pos += w;
-                    width = Math.Max(width, h);
+                    height = Math.Max(height, h);
                     j += 1;
                     allIdx += 1;
                 }
-                return width;
+                return height;
             }
-            internal void Paint(Graphics etc, ref Rectangle where, Color c2)
+            internal void Paint(Graphics g, ref Rectangle where, Color color)
             {
                 ImageAttributes attr;
                 Size topLeft;
                 Size topRight;
                 Size bottomLeft;
                 Size bottomRight;
-                if (c2 == owner.inactaint)
+                if (color == owner.inactiveTint)
                 {
                     attr = owner.inactive;
                 }
                 else
                 {
-                    attr = CategoryBarPainter.CreateColorify(c2);
+                    attr = CategoryBarPainter.CreateColorify(color);
                 }
 
-                DrawVerticalTile(etc, where, firstIndex, default(Edge), attr, out topLeft, out topRight);
-                DrawVerticalTile(etc, where, firstIndex + 5, Edge.Leading, attr, out bottomLeft, out bottomRight);
-                var brush = new SolidBrush(c2);
+                DrawVerticalTile(g, where, firstIndex, default(Edge), attr, out topLeft, out topRight);
+                DrawVerticalTile(g, where, firstIndex + 5, Edge.Leading, attr, out bottomLeft, out bottomRight);
+                var brush = new SolidBrush(color);
                 int leftW = Math.Min(topLeft.Width, bottomLeft.Width);
                 int topH = Math.Min(topLeft.Height, topRight.Height);
                 int rightW = Math.Min(topRight.Width, bottomRight.Width);
                 int bottomH = Math.Min(bottomLeft.Height, bottomRight.Height);
-                etc.FillRectangle(brush, where.X + leftW, where.Y + topH, where.Width - leftW - rightW, where.Height - topH - bottomH);
+                g.FillRectangle(brush, where.X + leftW, where.Y + topH, where.Width - leftW - rightW, where.Height - topH - bottomH);
                 brush.Dispose();
 
-                var s2 = new Rectangle(where.X, where.Y + topLeft.Height, where.Width, where.Height - topLeft.Height - bottomLeft.Height);
-                DrawCenterTile(etc, s2, firstIndex + 3, default(Edge), attr);
-                var v = new Rectangle(where.X, where.Y + topRight.Height, where.Width, where.Height - topRight.Height - bottomRight.Height);
-                DrawCenterTile(etc, v, firstIndex + 4, Edge.Trailing, attr);
+                var leftSide = new Rectangle(where.X, where.Y + topLeft.Height, where.Width, where.Height - topLeft.Height - bottomLeft.Height);
+                DrawCenterTile(g, leftSide, firstIndex + 3, default(Edge), attr);
+                var rightSide = new Rectangle(where.X, where.Y + topRight.Height, where.Width, where.Height - topRight.Height - bottomRight.Height);
+                DrawCenterTile(g, rightSide, firstIndex + 4, Edge.Trailing, attr);
 
-                if (c2 != owner.inactaint)
+                if (color != owner.inactiveTint)
                 {
                     attr.Dispose();
                 }
 
                 // Keep borders
-                CategoryBarPainter.ModifyRect(ref where, ref bounds, ModeFlags.OptionMask);
+                CategoryBarPainter.ModifyRect(ref where, ref bounds, ModeFlags.All);
             }
-            private void DrawVerticalTile(Graphics etc, Rectangle where, int area, Edge dir, ImageAttributes attr, out Size cornerB, out Size cornerC)
+            private void DrawVerticalTile(Graphics g, Rectangle where, int area, Edge dir, ImageAttributes attr, out Size leftCorner, out Size rightCorner)
             {
                 int left = where.X;
                 int top;
@@ -424,55 +424,55 @@ namespace DravoTec.WinForms.CategBar
                     top = where.Bottom;
                 }
                 int rightEdge = where.Right;
-                cornerB = DrawFlatList(etc, left, top, -1, -1, area, dir, attr);
-                cornerC = DrawFlatList(etc, rightEdge, top, -1, -1, area + 2, dir | Edge.Trailing, attr);
-                left += cornerB.Width;
-                rightEdge -= cornerC.Width;
+                leftCorner = DrawFlatList(g, left, top, -1, -1, area, dir, attr);
+                rightCorner = DrawFlatList(g, rightEdge, top, -1, -1, area + 2, dir | Edge.Trailing, attr);
+                left += leftCorner.Width;
+                rightEdge -= rightCorner.Width;
                 if ((style & SegmentFlags.Tiled) != 0)
                 {
-                    DrawFlatList(etc, left, top, rightEdge - left, -1, area + 1, dir, attr);
+                    DrawFlatList(g, left, top, rightEdge - left, -1, area + 1, dir, attr);
                 }
             }
-            private void DrawFlatColumn(Graphics etc, int cell, int x, int y, int bottom, Edge dir, ImageAttributes attr)
+            private void DrawFlatColumn(Graphics g, int cell, int x, int y, int bottom, Edge dir, ImageAttributes attr)
             {
-                Size tile = DrawFlatList(etc, x, y, -1, -1, cell, dir, attr);
+                Size tile = DrawFlatList(g, x, y, -1, -1, cell, dir, attr);
                 y += tile.Height;
                 while (y < bottom)
                 {
-                    DrawFlatList(etc, x, y, -1, -1, cell, dir, attr);
+                    DrawFlatList(g, x, y, -1, -1, cell, dir, attr);
                     y += tile.Height;
                 }
             }
-            private void DrawCenterTile(Graphics etc, Rectangle r3, int a8, Edge dir, ImageAttributes attr)
+            private void DrawCenterTile(Graphics g, Rectangle column, int area, Edge dir, ImageAttributes attr)
             {
                 int rightEdge;
                 if ((dir & Edge.Trailing) == 0)
                 {
-                    rightEdge = r3.X;
+                    rightEdge = column.X;
                 }
                 else
                 {
-                    rightEdge = r3.Right;
+                    rightEdge = column.Right;
                 }
-                int top = r3.Y;
+                int top = column.Y;
 
                 if ((style & SegmentFlags.Stretched) != 0)
                 {
-                    DrawFlatList(etc, rightEdge, top, -1, r3.Height, a8, dir, attr);
+                    DrawFlatList(g, rightEdge, top, -1, column.Height, area, dir, attr);
                     return;
                 }
                 if ((style & SegmentFlags.Highlighted) == 0)
                 {
-                    DrawFlatColumn(etc, a8, rightEdge, top, r3.Bottom, dir, attr);
+                    DrawFlatColumn(g, area, rightEdge, top, column.Bottom, dir, attr);
                     return;
                 }
 
                 Bitmap bmCorner;
                 if (leftBitmap == null)
                 {
-                    bmCorner = new Bitmap(owner.allAreas[a8].Width, BG_NEXT_Y);
+                    bmCorner = new Bitmap(owner.allAreas[area].Width, BG_NEXT_Y);
                     Graphics gfxCorner = Graphics.FromImage(bmCorner);
-                    DrawFlatColumn(gfxCorner, a8, 0, 0, BG_NEXT_Y, default(Edge), attr);
+                    DrawFlatColumn(gfxCorner, area, 0, 0, BG_NEXT_Y, default(Edge), attr);
                     gfxCorner.Dispose();
                     if ((dir & Edge.Trailing) == 0)
                     {
@@ -494,38 +494,38 @@ namespace DravoTec.WinForms.CategBar
                     rightEdge -= bmCorner.Width;
                 }
 
-                while (top < r3.Bottom - BG_NEXT_Y)
+                while (top < column.Bottom - BG_NEXT_Y)
                 {
-                    etc.DrawImageUnscaled(bmCorner, rightEdge, top);
+                    g.DrawImageUnscaled(bmCorner, rightEdge, top);
                     top += bmCorner.Height;
                 }
-                etc.DrawImage(bmCorner, new Rectangle(rightEdge, top, bmCorner.Width, r3.Bottom - top), 0, 0, bmCorner.Width, r3.Bottom - top, GraphicsUnit.Pixel);
+                g.DrawImage(bmCorner, new Rectangle(rightEdge, top, bmCorner.Width, column.Bottom - top), 0, 0, bmCorner.Width, column.Bottom - top, GraphicsUnit.Pixel);
             }
-            private Size DrawFlatList(Graphics etc, int x, int y, int width, int height, int cell, Edge dir, ImageAttributes attr)
+            private Size DrawFlatList(Graphics g, int x, int y, int width, int height, int cell, Edge dir, ImageAttributes attr)
             {
                 Rectangle actual = owner.allAreas[cell];
-                int done = actual.Width;
-                int bottom = actual.Height;
+                int tileWidth = actual.Width;
+                int tileHeight = actual.Height;
                 if (width == -1)
                 {
-                    width = done;
+                    width = tileWidth;
                 }
                 if (height == -1)
                 {
-                    height = bottom;
+                    height = tileHeight;
                 }
                 if ((dir & Edge.Trailing) != 0)
                 {
-                    x -= done;
+                    x -= tileWidth;
                 }
                 if ((dir & Edge.Leading) != 0)
                 {
-                    y -= bottom;
+                    y -= tileHeight;
                 }
                 Rectangle r = new Rectangle(x, y, width, height);
-                etc.DrawImage(owner.mask, r, actual.X, actual.Y, done, bottom, GraphicsUnit.Pixel, attr);
-                etc.DrawImage(owner.border, r, actual.X, actual.Y, done, bottom, GraphicsUnit.Pixel);
-                return new Size(done, bottom);
+                g.DrawImage(owner.mask, r, actual.X, actual.Y, tileWidth, tileHeight, GraphicsUnit.Pixel, attr);
+                g.DrawImage(owner.border, r, actual.X, actual.Y, tileWidth, tileHeight, GraphicsUnit.Pixel);
+                return new Size(tileWidth, tileHeight);
             }
             internal void Release()
             {

@@ -56,7 +56,7 @@ namespace DravoTec.WinForms.CategBar
 			set
 			{
 				FaceColor = value;
-				this.FlagSet |= ItemOptions.Flag1;
+				this.FlagSet |= ItemOptions.Face;
 			}
 		}
 
@@ -72,7 +72,7 @@ namespace DravoTec.WinForms.CategBar
 			set
 			{
 				ActiveFaceColor = value;
-				this.FlagSet |= ItemOptions.Flag9;
+				this.FlagSet |= ItemOptions.ActiveFace;
 			}
 		}
 
@@ -88,7 +88,7 @@ namespace DravoTec.WinForms.CategBar
 			set
 			{
 				DarkColor = value;
-				this.FlagSet |= ItemOptions.Flag2;
+				this.FlagSet |= ItemOptions.Dark;
 			}
 		}
 
@@ -104,7 +104,7 @@ namespace DravoTec.WinForms.CategBar
 			set
 			{
 				LightColor = value;
-				this.FlagSet |= ItemOptions.Flag4;
+				this.FlagSet |= ItemOptions.Light;
 			}
 		}
 
@@ -120,7 +120,7 @@ namespace DravoTec.WinForms.CategBar
 			set
 			{
 				TextColor = value;
-				this.FlagSet |= ItemOptions.Flag6;
+				this.FlagSet |= ItemOptions.Text;
 			}
 		}
 
@@ -136,7 +136,7 @@ namespace DravoTec.WinForms.CategBar
 			set
 			{
 				ActiveTextColor = value;
-				this.FlagSet |= ItemOptions.Flag7;
+				this.FlagSet |= ItemOptions.ActiveText;
 			}
 		}
 
@@ -152,7 +152,7 @@ namespace DravoTec.WinForms.CategBar
 			set
 			{
 				InsideColor = value;
-				this.FlagSet |= ItemOptions.Flag8;
+				this.FlagSet |= ItemOptions.Inside;
 			}
 		}
 
@@ -170,8 +170,8 @@ namespace DravoTec.WinForms.CategBar
 		public void SetColorVariations(Color clr)
 		{
 			this.FaceColor = clr;
-			this.FlagSet |= ItemOptions.Flag1;
-			this.FlagSet &= unchecked(((ItemOptions) ~30));
+			this.FlagSet |= ItemOptions.Face;
+			this.FlagSet &= ~(ItemOptions.Dark | ItemOptions.Darker | ItemOptions.Light | ItemOptions.Lighter);
 			DarkenVariations(clr, out this.DarkColor, out this.DarkerColor);
 			LightenVariations(clr, out this.LightColor, out this.LighterColor);
 		}
@@ -196,9 +196,9 @@ namespace DravoTec.WinForms.CategBar
 			Rectangle rect = r;
 			for (;;)
 			{
-				if ((location & LayoutFlags.Bits01) != 0)
+				if ((location & LayoutFlags.Outer) != 0)
 				{
-					if ((location & LayoutFlags.Bits0) != 0)
+					if ((location & LayoutFlags.RaisedOuter) != 0)
 					{
 						light = this.LightColor;
 						dark = this.DarkerColor;
@@ -208,43 +208,43 @@ namespace DravoTec.WinForms.CategBar
 						light = this.DarkColor;
 						dark = this.LightColor;
 					}
-					if ((surround & PaintOptions.OptionMask) != 0)
+					if ((surround & PaintOptions.Rect) != 0)
 					{
 						this.PaintBorders(cv, ref rect, light, dark, surround);
 					}
 					rect.Inflate(-1, -1);
 				}
-				if ((location & LayoutFlags.Bits23) != 0)
+				if ((location & LayoutFlags.Inner) != 0)
 				{
-					if ((location & LayoutFlags.Bits2) != 0)
+					if ((location & LayoutFlags.RaisedInner) != 0)
 					{
-						light = ((location & LayoutFlags.Bits0) != 0) ? this.FaceColor : this.LightColor;
+						light = ((location & LayoutFlags.RaisedOuter) != 0) ? this.FaceColor : this.LightColor;
 						dark = this.DarkColor;
 					}
 					else
 					{
-						light = ((location & LayoutFlags.Bits1) != 0) ? Color.Black : this.DarkColor;
+						light = ((location & LayoutFlags.SunkenOuter) != 0) ? Color.Black : this.DarkColor;
 						dark = this.FaceColor;
 					}
-					if ((surround & PaintOptions.OptionMask) != 0)
+					if ((surround & PaintOptions.Rect) != 0)
 					{
 						this.PaintBorders(cv, ref rect, light, dark, surround);
 					}
 					rect.Inflate(-1, -1);
 				}
-				if (location != (LayoutFlags.Bits0 | LayoutFlags.Bits1 | LayoutFlags.Bits2 | LayoutFlags.Bits3))
+				if (location != (LayoutFlags.Outer | LayoutFlags.Inner))
 				{
 					break;
 				}
-				location &= ~LayoutFlags.Pattern101;
+				location &= ~LayoutFlags.Raised;
 			}
-			if ((surround & PaintOptions.Option6) != 0)
+			if ((surround & PaintOptions.Middle) != 0)
 			{
-				Brush face = new SolidBrush(((surround & PaintOptions.Option7) != 0) ? ActiveFaceColor : FaceColor);
+				Brush face = new SolidBrush(((surround & PaintOptions.Active) != 0) ? ActiveFaceColor : FaceColor);
 				cv.FillRectangle(face, rect);
 				face.Dispose();
 			}
-			if ((surround & PaintOptions.Option5) != 0)
+			if ((surround & PaintOptions.Adjust) != 0)
 			{
 				r = rect;
 			}
@@ -253,21 +253,21 @@ namespace DravoTec.WinForms.CategBar
 		internal void PaintBorders(IGraphicsEx cv, ref Rectangle r, Color light, Color dark, PaintOptions surround)
 		{
 			Pen p = new Pen(light);
-			if ((surround & PaintOptions.Option2) != 0)
+			if ((surround & PaintOptions.Top) != 0)
 			{
 				cv.DrawLine(p, r.Left, r.Top, r.Right - 1, r.Top);
 			}
-			if ((surround & PaintOptions.Option1) != 0)
+			if ((surround & PaintOptions.Left) != 0)
 			{
 				cv.DrawLine(p, r.Left, r.Top, r.Left, r.Bottom - 1);
 			}
 			p.Dispose();
 			p = new Pen(dark);
-			if ((surround & PaintOptions.Option3) != 0)
+			if ((surround & PaintOptions.Right) != 0)
 			{
 				cv.DrawLine(p, r.Right - 1, r.Top, r.Right - 1, r.Bottom - 1);
 			}
-			if ((surround & PaintOptions.Option4) != 0)
+			if ((surround & PaintOptions.Bottom) != 0)
 			{
 				cv.DrawLine(p, r.Left, r.Bottom - 1, r.Right - 1, r.Bottom - 1);
 			}

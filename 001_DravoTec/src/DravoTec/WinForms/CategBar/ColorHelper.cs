@@ -50,27 +50,27 @@ namespace DravoTec.WinForms.CategBar
             Color color3;
             ColorHelper.GetAmbientColors(display, out color, out color2, out color3);
             Color light = ColorHelper.LightShade(color);
-            if ((source.Flags & ItemOptions.Flag1) == 0)
+            if ((source.Flags & ItemOptions.Face) == 0)
             {
                 target.Face = color;
             }
-            if ((source.Flags & ItemOptions.Flag9) == 0)
+            if ((source.Flags & ItemOptions.ActiveFace) == 0)
             {
                 target.ActiveFace = color;
             }
-            if ((source.Flags & ItemOptions.Flag2) == 0)
+            if ((source.Flags & ItemOptions.Dark) == 0)
             {
                 target.Dark = color2;
             }
-            if ((source.Flags & ItemOptions.Flag4) == 0)
+            if ((source.Flags & ItemOptions.Light) == 0)
             {
                 target.Light = light;
             }
-            if ((source.Flags & ItemOptions.Flag6) == 0)
+            if ((source.Flags & ItemOptions.Text) == 0)
             {
                 target.Text = color3;
             }
-            if ((source.Flags & ItemOptions.Flag7) == 0)
+            if ((source.Flags & ItemOptions.ActiveText) == 0)
             {
                 target.ActiveText = color3;
             }
@@ -80,19 +80,19 @@ namespace DravoTec.WinForms.CategBar
         internal static void CopyColors(ColorButton target, ColorButton source)
         {
             ItemOptions formatFlags = target.Flags;
-            if ((formatFlags & ItemOptions.Flag1) == 0)
+            if ((formatFlags & ItemOptions.Face) == 0)
             {
                 target.Face = source.Face;
             }
-            if ((formatFlags & ItemOptions.Flag9) == 0)
+            if ((formatFlags & ItemOptions.ActiveFace) == 0)
             {
                 target.ActiveFace = source.ActiveFace;
             }
-            if ((formatFlags & ItemOptions.Flag2) == 0)
+            if ((formatFlags & ItemOptions.Dark) == 0)
             {
                 target.Dark = source.Dark;
             }
-            if ((formatFlags & ItemOptions.Flag4) == 0)
+            if ((formatFlags & ItemOptions.Light) == 0)
             {
                 target.Light = source.Light;
             }

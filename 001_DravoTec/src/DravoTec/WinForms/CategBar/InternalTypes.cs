@@ -24,51 +24,51 @@ namespace DravoTec.WinForms.CategBar
 	internal enum LayoutFlags
 	{
 		None		= 0x0000,
-		Bits0		= 0x0001,
-		Bits1		= 0x0002,
-		Bits2		= 0x0004,
-		Bits3		= 0x0008,
-		Bits01		= Bits0 | Bits1,
-		Bits23		= Bits2 | Bits3,
-		Pattern101	= Bits0 | Bits2,
-		Pattern1010	= Bits1 | Bits3
+		RaisedOuter		= 0x0001,
+		SunkenOuter		= 0x0002,
+		RaisedInner		= 0x0004,
+		SunkenInner		= 0x0008,
+		Outer		= RaisedOuter | SunkenOuter,
+		Inner		= RaisedInner | SunkenInner,
+		Raised	= RaisedOuter | RaisedInner,
+		Sunken	= SunkenOuter | SunkenInner
 	}
 
 	[Flags]
 	internal enum PaintOptions
 	{
-		Option1		= 0x0001,
-		Option2		= 0x0002,
-		Option3		= 0x0004,
-		Option4		= 0x0008,
-		OptionMask	= 0x000F,
-		Option5		= 0x0010,
-		Option6		= 0x0020,
-		Option7		= 0x0040
+		Left		= 0x0001,
+		Top		= 0x0002,
+		Right		= 0x0004,
+		Bottom		= 0x0008,
+		Rect	= 0x000F,
+		Adjust		= 0x0010,
+		Middle		= 0x0020,
+		Active		= 0x0040
 	}
 
 	[Flags]
 	internal enum ItemOptions
 	{
-		Flag1		= 0x0001,
-		Flag2		= 0x0002,
-		Flag3		= 0x0004,
-		Flag4		= 0x0008,
-		Flag5		= 0x0010,
-		Flag6		= 0x0020,
-		Flag7		= 0x0040,
-		Flag8		= 0x0080,
-		Flag9		= 0x0100
+		Face		= 0x0001,
+		Dark		= 0x0002,
+		Darker		= 0x0004,
+		Light		= 0x0008,
+		Lighter		= 0x0010,
+		Text		= 0x0020,
+		ActiveText		= 0x0040,
+		Inside		= 0x0080,
+		ActiveFace		= 0x0100
 	}
 
 	[Flags]
 	internal enum ModeFlags
 	{
-		Option1		= 0x0001,
-		Option2		= 0x0002,
-		Option3		= 0x0004,
-		Option4		= 0x0008,
-		OptionMask	= 0x000F
+		Left		= 0x0001,
+		Right		= 0x0002,
+		Top		= 0x0004,
+		Bottom		= 0x0008,
+		All	= 0x000F
 	}
 
 	internal interface IEventSubscriber

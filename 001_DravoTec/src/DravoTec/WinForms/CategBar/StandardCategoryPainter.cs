@@ -5,54 +5,54 @@ using DravoTec.WinForms.Internal;
 using DravoTec.WinForms.CategBar.Internal;
 namespace DravoTec.WinForms.CategBar
 {
-	internal sealed class DefaultCategoryPainter2 : ICategoryBarPainter, IAmbientNotification
+	internal sealed class StandardCategoryPainter : ICategoryBarPainter, IAmbientNotification
 	{
 		private CategoryBar bar;
 		private ColorButton savedColors;
 
-		public DefaultCategoryPainter2(CategoryBar cb)
+		public StandardCategoryPainter(CategoryBar cb)
 		{
 			this.bar = cb;
 			this.savedColors = bar.Colors.Duplicate();
-			bar.stateFlags &= ~(CategoryBar.CategoryBarFlags) 16;
+			bar.stateFlags &= ~CategoryBar.CategoryBarFlags.HoverTracking;
 			bar.stateFlags |= CategoryBar.CategoryBarFlags.NeedsRepaint;
 			bar.Border = DockBorder.Static;
 		}
 
-		Rectangle ICategoryBarPainter.PaintExternal(IGraphicsEx cv, Rectangle r, Size size, ColorButton cbc)
+		Rectangle ICategoryBarPainter.PaintExternal(IGraphicsEx graphics, Rectangle r, Size size, ColorButton colors)
 		{
 			r.Width += 1;
 			return r;
 		}
 
-		void ICategoryBarPainter.PaintItem(IGraphicsEx cv, Rectangle r, Rectangle bounds, Category category, ColorButton cbc, PainterItemStates states, Size itemOffsetMax)
+		void ICategoryBarPainter.PaintItem(IGraphicsEx graphics, Rectangle r, Rectangle bounds, Category category, ColorButton colors, PainterItemStates states, Size itemOffsetMax)
 		{
-			PaintOptions flags = PaintOptions.Option1 | PaintOptions.Option2 | PaintOptions.Option3 | PaintOptions.Option4 | PaintOptions.Option6;
-			bool flag;
+			PaintOptions flags = PaintOptions.Left | PaintOptions.Top | PaintOptions.Right | PaintOptions.Bottom | PaintOptions.Middle;
+			bool current;
 			if ((states & PainterItemStates.Current) != 0)
 			{
-				flag = true;
-				flags |= PaintOptions.Option7;
+				current = true;
+				flags |= PaintOptions.Active;
 			}
 			else
 			{
-				flag = false;
+				current = false;
 			}
 			if ((states & PainterItemStates.PrevActive) != 0)
 			{
 				Rectangle rect = r;
 				rect.Offset(0, -r.Height);
 				rect.Width = itemOffsetMax.Width;
-				cbc.PaintButton(cv, ref rect, bar.frameType, PaintOptions.Option4);
+				colors.PaintButton(graphics, ref rect, bar.frameType, PaintOptions.Bottom);
 			}
-			cbc.PaintButton(cv, ref r, bar.frameType, flags);
-			bar.DrawCategoryText(cv, r, category, cbc, false, flag);
+			colors.PaintButton(graphics, ref r, bar.frameType, flags);
+			bar.DrawCategoryText(graphics, r, category, colors, false, current);
 		}
 
-		int ICategoryBarPainter.PaintSeparator(IGraphicsEx cv, ColorButton cbc, Rectangle bounds, int y, bool wrap)
+		int ICategoryBarPainter.PaintSeparator(IGraphicsEx graphics, ColorButton colors, Rectangle bounds, int y, bool wrap)
 		{
-			Pen p = new Pen(cbc.DarkerColor);
-			cv.DrawLine(p, bounds.X, y, bounds.Right, y);
+			Pen p = new Pen(colors.DarkerColor);
+			graphics.DrawLine(p, bounds.X, y, bounds.Right, y);
 			p.Dispose();
 			return 1;
 		}
@@ -78,9 +78,9 @@ namespace DravoTec.WinForms.CategBar
 			return r;
 		}
 
-		Size ICategoryBarPainter.CalcMinSize(IGraphicsEx cv, string caption, Font font)
+		Size ICategoryBarPainter.CalcMinSize(IGraphicsEx graphics, string caption, Font font)
 		{
-			Size size = cv.MeasureString(caption, font).ToSize();
+			Size size = graphics.MeasureString(caption, font).ToSize();
 			size.Width += 4;
 			return size;
 		}
@@ -101,9 +101,9 @@ namespace DravoTec.WinForms.CategBar
 			}
 		}
 
-		Color ICategoryBarPainter.SeparatorColor(ColorButton cbc)
+		Color ICategoryBarPainter.SeparatorColor(ColorButton colors)
 		{
-			return cbc.DarkerColor;
+			return colors.DarkerColor;
 		}
 
 		void ICategoryBarPainter.RestoreCategoryBar()

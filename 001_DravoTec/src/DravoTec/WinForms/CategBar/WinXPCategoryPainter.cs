@@ -7,7 +7,7 @@ namespace DravoTec.WinForms.CategBar
     using System.Drawing.Drawing2D;
     using System.Drawing.Imaging;
 
-    internal sealed class DefaultCategoryPainter : ICategoryBarPainter, IAmbientNotification
+    internal sealed class WinXPCategoryPainter : ICategoryBarPainter, IAmbientNotification
     {
         internal const FontStyle TitleFontStyle = FontStyle.Bold;
         internal const int VerticalGap = 1;
@@ -24,7 +24,7 @@ namespace DravoTec.WinForms.CategBar
         private Rectangle savedBorderGaps;
         private Font savedTitleFont;
 
-        public DefaultCategoryPainter(CategoryBar categoryBar)
+        public WinXPCategoryPainter(CategoryBar categoryBar)
         {
             this.bar = categoryBar;
             this.savedBorderGaps = this.bar.BorderGaps;
@@ -32,7 +32,7 @@ namespace DravoTec.WinForms.CategBar
             this.savedColors = this.bar.Colors.Duplicate();
             this.ApplyColors(null);
             this.bar.BorderGaps = new Rectangle(8, 1, 8, 8);
-            this.bar.titleTextFont = this.boldFont = new Font(this.bar.categoryFont, FontStyle.Bold);
+            this.bar.titleTextFont = this.boldFont = new Font(this.bar.categoryFont, TitleFontStyle);
             this.bar.stateFlags |= CategoryBar.CategoryBarFlags.HoverTracking;
             this.bar.stateFlags &= (CategoryBar.CategoryBarFlags)(-257);
         }
@@ -45,8 +45,8 @@ namespace DravoTec.WinForms.CategBar
         void ICategoryBarPainter.PaintItem(IGraphicsEx graphics, Rectangle itemRect, Rectangle clientRect, Category category, ColorButton colors, PainterItemStates state, Size size)
         {
             Rectangle original = itemRect;
-            itemRect.Y += 8;
-            itemRect.Height -= 8;
+            itemRect.Y += ItemTopMargin;
+            itemRect.Height -= ItemTopMargin;
             Color fillColor;
             Color borderColor;
             bool outlined;
@@ -107,7 +107,7 @@ namespace DravoTec.WinForms.CategBar
             }
             else
             {
-                offset = 8;
+                offset = HorizontalGap;
             }
 
             itemRect.X += offset;
@@ -190,23 +190,23 @@ namespace DravoTec.WinForms.CategBar
             }
             this.bar.titleTextFont = this.savedTitleFont;
             ItemOptions colorFlags = this.bar.Colors.Flags;
-            if ((colorFlags & ItemOptions.Flag7) == 0)
+            if ((colorFlags & ItemOptions.ActiveText) == 0)
             {
                 this.bar.Colors.ActiveText = this.savedColors.ActiveText;
             }
-            if ((colorFlags & ItemOptions.Flag6) == 0)
+            if ((colorFlags & ItemOptions.Text) == 0)
             {
                 this.bar.Colors.Text = this.savedColors.Text;
             }
-            if ((colorFlags & ItemOptions.Flag8) == 0)
+            if ((colorFlags & ItemOptions.Inside) == 0)
             {
                 this.bar.Colors.Inside = this.savedColors.Inside;
             }
-            if ((colorFlags & ItemOptions.Flag1) == 0)
+            if ((colorFlags & ItemOptions.Face) == 0)
             {
                 this.bar.Colors.Face = this.savedColors.Face;
             }
-            if ((colorFlags & ItemOptions.Flag9) == 0)
+            if ((colorFlags & ItemOptions.ActiveFace) == 0)
             {
                 this.bar.Colors.ActiveFace = this.savedColors.ActiveFace;
             }
@@ -230,27 +230,27 @@ namespace DravoTec.WinForms.CategBar
             this.gradientEndColor = color2;
             this.highlightTextColor = Color.White;
             this.outlineItems = true;
-            if ((this.savedColors.Flags & ItemOptions.Flag7) == 0)
+            if ((this.savedColors.Flags & ItemOptions.ActiveText) == 0)
             {
                 this.bar.Colors.ActiveText = Color.White;
             }
-            if ((this.savedColors.Flags & ItemOptions.Flag6) == 0)
+            if ((this.savedColors.Flags & ItemOptions.Text) == 0)
             {
                 this.bar.Colors.Text = color3;
             }
-            if ((this.savedColors.Flags & ItemOptions.Flag8) == 0)
+            if ((this.savedColors.Flags & ItemOptions.Inside) == 0)
             {
                 this.bar.Colors.Inside = color4;
             }
-            if ((this.savedColors.Flags & ItemOptions.Flag1) == 0)
+            if ((this.savedColors.Flags & ItemOptions.Face) == 0)
             {
                 this.bar.Colors.Face = color4;
             }
-            if ((this.savedColors.Flags & ItemOptions.Flag9) == 0)
+            if ((this.savedColors.Flags & ItemOptions.ActiveFace) == 0)
             {
                 this.bar.Colors.ActiveFace = color2;
             }
-            if ((this.savedColors.Flags & ItemOptions.Flag2) == 0)
+            if ((this.savedColors.Flags & ItemOptions.Dark) == 0)
             {
                 this.bar.Colors.Dark = color2;
             }
