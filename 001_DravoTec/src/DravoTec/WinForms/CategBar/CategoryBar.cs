@@ -491,8 +491,8 @@ namespace DravoTec.WinForms.CategBar
 				format.LineAlignment = StringAlignment.Center;
 				format.Trimming = StringTrimming.EllipsisCharacter;
 				format.FormatFlags = StringFormatFlags.NoWrap;
-				Rectangle text = Rectangle.Inflate(r, -buttonGap.Width, 0);
-				gx.Graphics.DrawString(category.Text, titleTextFont, brush, text, format);
+				Rectangle textRect = Rectangle.Inflate(r, -buttonGap.Width, 0);
+				gx.Graphics.DrawString(category.Text, titleTextFont, brush, textRect, format);
 			}
 		}
 

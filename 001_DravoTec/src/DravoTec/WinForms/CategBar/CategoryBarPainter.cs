@@ -33,14 +33,14 @@ namespace DravoTec.WinForms.CategBar
 			
 			// Read UI
 			IBitmapCache src = new ResourceImageSource("Res.", style.ToString());
-			src.Contains("Border.txt");
+			src.OpenData("Border.txt");
 			border = src.GetBitmap("Border.bmp");
 			mask = src.GetBitmap("Mask.bmp");
 			mask.MakeTransparent(Color.Black);
-			options = (PainterOptions)src.GetCount();
+			options = (PainterOptions)src.ReadInt16();
 			borderInset = ReadRect(src);
-			int borderGap = src.GetCount();
-			Size buttonInset = new Size(src.GetCount(), src.GetCount());
+			int borderGap = src.ReadInt16();
+			Size buttonInset = new Size(src.ReadInt16(), src.ReadInt16());
 			
 			areaSet = new PainterSegment[THEME_COUNT];
 			allAreas = new Rectangle[THEME_COUNT * AREAS_PER_THEME];
@@ -292,10 +292,10 @@ namespace DravoTec.WinForms.CategBar
 		
 		private static Rectangle ReadRect(IBitmapCache src)
 		{
-			int left = src.GetCount();
-			int top = src.GetCount();
-			int right = src.GetCount();
-			int bottom = src.GetCount();
+			int left = src.ReadInt16();
+			int top = src.ReadInt16();
+			int right = src.ReadInt16();
+			int bottom = src.ReadInt16();
 			return new Rectangle(left, top, right-left, bottom-top);
 		}
 
@@ -351,11 +351,11 @@ namespace DravoTec.WinForms.CategBar
                 // Metrics
                 int height = 0;
                 this.firstIndex = allIdx;
-                this.style = (SegmentFlags)src.GetCount();
-                this.size = new Size(src.GetCount(), src.GetCount());
+                this.style = (SegmentFlags)src.ReadInt16();
+                this.size = new Size(src.ReadInt16(), src.ReadInt16());
                 this.bounds = CategoryBarPainter.ReadRect(src);
                 int pos = 0;
-                string[] metricArray = src.GetName().Split(',');
+                string[] metricArray = src.ReadString().Split(',');
 
                 // Read rectangles (height-maximum column)
                 var ci = System.Globalization.CultureInfo.InvariantCulture;

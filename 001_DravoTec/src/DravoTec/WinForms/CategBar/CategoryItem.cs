@@ -297,9 +297,9 @@ namespace DravoTec.WinForms.CategBar
                 rect = paint.GetCheckRect(itemPosition, this);
                 if (n != -1) 
 				{
-                    int num2 = rect.X - n;
-                    rect.X -= num2;
-                    rect.Width += num2;
+                    int gap = rect.X - n;
+                    rect.X -= gap;
+                    rect.Width += gap;
 				}
                 if (rect.Contains(point)) return Click.Check;
                 n = rect.Right;
@@ -312,9 +312,9 @@ namespace DravoTec.WinForms.CategBar
             rect = paint.GetTextRect(itemPosition, this);
             if (n != -1) 
 			{
-                int num = rect.X - n;
-                rect.X -= num;
-                rect.Width += num;
+                int gap = rect.X - n;
+                rect.X -= gap;
+                rect.Width += gap;
 			}
             if (rect.Contains(point)) return Click.Text;
             return Click.None;

@@ -37,30 +37,30 @@ namespace DravoTec.WinForms.CategBar
             }
             else
             {
-                face = display.GetElementColor((ElementColor)0);
-                dark = display.GetElementColor((ElementColor)3);
-                text = display.GetElementColor((ElementColor)8);
+                face = display.GetElementColor(ElementColor.Face);
+                dark = display.GetElementColor(ElementColor.Dark);
+                text = display.GetElementColor(ElementColor.Text);
             }
         }
 
         internal static void ApplyAmbientScheme(IAmbientDisplay display, ColorButton target, ColorButton source)
         {
-            Color color;
-            Color color2;
-            Color color3;
-            ColorHelper.GetAmbientColors(display, out color, out color2, out color3);
-            Color light = ColorHelper.LightShade(color);
+            Color face;
+            Color dark;
+            Color text;
+            ColorHelper.GetAmbientColors(display, out face, out dark, out text);
+            Color light = ColorHelper.LightShade(face);
             if ((source.Flags & ItemOptions.Face) == 0)
             {
-                target.Face = color;
+                target.Face = face;
             }
             if ((source.Flags & ItemOptions.ActiveFace) == 0)
             {
-                target.ActiveFace = color;
+                target.ActiveFace = face;
             }
             if ((source.Flags & ItemOptions.Dark) == 0)
             {
-                target.Dark = color2;
+                target.Dark = dark;
             }
             if ((source.Flags & ItemOptions.Light) == 0)
             {
@@ -68,11 +68,11 @@ namespace DravoTec.WinForms.CategBar
             }
             if ((source.Flags & ItemOptions.Text) == 0)
             {
-                target.Text = color3;
+                target.Text = text;
             }
             if ((source.Flags & ItemOptions.ActiveText) == 0)
             {
-                target.ActiveText = color3;
+                target.ActiveText = text;
             }
             target.Flags = source.Flags;
         }

@@ -14,9 +14,9 @@ namespace DravoTec.WinForms.CategBar
 	internal interface IBitmapCache : IDisposable
 	{
 		Bitmap GetBitmap(string name);
-		int GetCount();
-		string GetName();
-		bool Contains(string name);
+		int ReadInt16();
+		string ReadString();
+		bool OpenData(string name);
 		void Reset();
 	}
 

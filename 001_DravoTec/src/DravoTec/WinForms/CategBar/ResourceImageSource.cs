@@ -34,9 +34,7 @@ namespace DravoTec.WinForms.CategBar
 
 		private static string GetFullName(string name)
 		{
-			PaintOptions options = 0;
-			Type type = ((object) options).GetType();
-			return type.Namespace + "." + name;
+			return typeof(PaintOptions).Namespace + "." + name;
 		}
 
 
@@ -52,19 +50,19 @@ namespace DravoTec.WinForms.CategBar
 		}
 
 
-		int IBitmapCache.GetCount()
+		int IBitmapCache.ReadInt16()
 		{
 			return this.reader.ReadInt16();
 		}
 
 
-		string IBitmapCache.GetName()
+		string IBitmapCache.ReadString()
 		{
 			return this.reader.ReadString();
 		}
 
 
-		bool IBitmapCache.Contains(string name)
+		bool IBitmapCache.OpenData(string name)
 		{
 			string str = (string) this.resourceSet.GetObject(name, true);
 			if (str == null)
