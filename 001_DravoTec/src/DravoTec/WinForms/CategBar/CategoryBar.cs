@@ -264,11 +264,11 @@ namespace DravoTec.WinForms.CategBar
 			selectedActivated = false;
 			if (old != null)
 			{
-				old.StateFlags &= ~Category.CategoryAttributes.Active2;
+				old.StateFlags &= ~Category.CategoryAttributes.Active;
 				if (old != category)
 					ActivateCategory(old, 0, user);
 			}
-			category.StateFlags |= Category.CategoryAttributes.Active2;
+			category.StateFlags |= Category.CategoryAttributes.Active;
 			ActivateCategoryWithRepaint(category, CategoryStates.Active | CategoryStates.Added, user);
 			if (user)
 				SendClick(category, null, CategoryEvent.CategoryChanged, 0, 0);

@@ -105,7 +105,7 @@ public sealed class Category : System.Collections.IEnumerable, DravoTec.WinForms
     internal Category(CategoryBar parent)
     {
         this.Bar = parent;
-        this.StateFlags = CategoryAttributes.Enabled2 | CategoryAttributes.Visible2;
+        this.StateFlags = CategoryAttributes.Enabled | CategoryAttributes.Visible;
     }
     /// <summary>
     /// Gets category colors.
@@ -171,13 +171,13 @@ public sealed class Category : System.Collections.IEnumerable, DravoTec.WinForms
     /// </summary>
     public bool Enabled
     {
-        get { return (StateFlags & CategoryAttributes.Enabled2) != 0; }
+        get { return (StateFlags & CategoryAttributes.Enabled) != 0; }
         set
         {
             if (value)
-                StateFlags |= CategoryAttributes.Enabled2;
+                StateFlags |= CategoryAttributes.Enabled;
             else
-                StateFlags &= ~CategoryAttributes.Enabled2;
+                StateFlags &= ~CategoryAttributes.Enabled;
         }
     }
     /// <summary>
@@ -185,13 +185,13 @@ public sealed class Category : System.Collections.IEnumerable, DravoTec.WinForms
     /// </summary>
     public bool Active
     {
-        get { return (StateFlags & CategoryAttributes.Active2) != 0; }
+        get { return (StateFlags & CategoryAttributes.Active) != 0; }
         set
         {
             if (value)
-                StateFlags |= CategoryAttributes.Active2;
+                StateFlags |= CategoryAttributes.Active;
             else
-                StateFlags &= ~CategoryAttributes.Active2;
+                StateFlags &= ~CategoryAttributes.Active;
 
             if (Bar != null) {
                 Bar.stateFlags |= DravoTec.WinForms.CategBar.CategoryBar.CategoryBarFlags.NeedsLayout;
@@ -203,13 +203,13 @@ public sealed class Category : System.Collections.IEnumerable, DravoTec.WinForms
     /// </summary>
     public bool Visible
     {
-        get { return (StateFlags & CategoryAttributes.Visible2) != 0; }
+        get { return (StateFlags & CategoryAttributes.Visible) != 0; }
         set
         {
             if (value)
-                StateFlags |= CategoryAttributes.Visible2;
+                StateFlags |= CategoryAttributes.Visible;
             else
-                StateFlags &= ~CategoryAttributes.Visible2;
+                StateFlags &= ~CategoryAttributes.Visible;
             
             if (Bar != null) 
             {
@@ -279,9 +279,9 @@ public sealed class Category : System.Collections.IEnumerable, DravoTec.WinForms
 
     internal enum CategoryAttributes 
     {
-        Active2 = 1,
-        Enabled2 = 2,
-        Visible2 = 4
+        Active = 1,
+        Enabled = 2,
+        Visible = 4
     }
 }
 /// <summary>

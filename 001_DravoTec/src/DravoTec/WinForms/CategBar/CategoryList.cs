@@ -615,7 +615,7 @@ namespace DravoTec.WinForms.CategBar
             }
 
             paint.EndPaint(graphics);
-            ((IDisposable)graphics).Dispose();
+            graphics.Dispose();
 
             m_mouseOverItem = item;
             m_mouseOverTop = top;

@@ -34,7 +34,7 @@ namespace DravoTec.WinForms.CategBar
             this.bar.BorderGaps = new Rectangle(8, 1, 8, 8);
             this.bar.titleTextFont = this.boldFont = new Font(this.bar.categoryFont, TitleFontStyle);
             this.bar.stateFlags |= CategoryBar.CategoryBarFlags.HoverTracking;
-            this.bar.stateFlags &= (CategoryBar.CategoryBarFlags)(-257);
+            this.bar.stateFlags &= ~(CategoryBar.CategoryBarFlags)0x100;
         }
 
         Rectangle ICategoryBarPainter.PaintExternal(IGraphicsEx graphics, Rectangle rect, Size size, ColorButton colors)
@@ -117,12 +117,12 @@ namespace DravoTec.WinForms.CategBar
 
             if ((state & PainterItemStates.Active) != 0)
             {
-                Pen pen2 = new Pen(this.lineColor);
+                Pen linePen = new Pen(this.lineColor);
                 clientRect.Inflate(1, 1);
-                graphics.DrawLine(pen2, clientRect.X, clientRect.Y, clientRect.X, clientRect.Bottom);
-                graphics.DrawLine(pen2, clientRect.X, clientRect.Bottom, clientRect.Right, clientRect.Bottom);
-                graphics.DrawLine(pen2, clientRect.Right, clientRect.Y, clientRect.Right, clientRect.Bottom);
-                pen2.Dispose();
+                graphics.DrawLine(linePen, clientRect.X, clientRect.Y, clientRect.X, clientRect.Bottom);
+                graphics.DrawLine(linePen, clientRect.X, clientRect.Bottom, clientRect.Right, clientRect.Bottom);
+                graphics.DrawLine(linePen, clientRect.Right, clientRect.Y, clientRect.Right, clientRect.Bottom);
+                linePen.Dispose();
             }
         }
 
@@ -221,13 +221,13 @@ namespace DravoTec.WinForms.CategBar
 
         private void ApplyColors(IAmbientDisplay display)
         {
-            Color color;
-            Color color2;
-            Color color3;
-            ColorHelper.GetAmbientColors(display, out color, out color2, out color3);
-            Color color4 = ColorHelper.LightShade(color);
-            this.lineColor = color2;
-            this.gradientEndColor = color2;
+            Color face;
+            Color dark;
+            Color text;
+            ColorHelper.GetAmbientColors(display, out face, out dark, out text);
+            Color light = ColorHelper.LightShade(face);
+            this.lineColor = dark;
+            this.gradientEndColor = dark;
             this.highlightTextColor = Color.White;
             this.outlineItems = true;
             if ((this.savedColors.Flags & ItemOptions.ActiveText) == 0)
@@ -236,23 +236,23 @@ namespace DravoTec.WinForms.CategBar
             }
             if ((this.savedColors.Flags & ItemOptions.Text) == 0)
             {
-                this.bar.Colors.Text = color3;
+                this.bar.Colors.Text = text;
             }
             if ((this.savedColors.Flags & ItemOptions.Inside) == 0)
             {
-                this.bar.Colors.Inside = color4;
+                this.bar.Colors.Inside = light;
             }
             if ((this.savedColors.Flags & ItemOptions.Face) == 0)
             {
-                this.bar.Colors.Face = color4;
+                this.bar.Colors.Face = light;
             }
             if ((this.savedColors.Flags & ItemOptions.ActiveFace) == 0)
             {
-                this.bar.Colors.ActiveFace = color2;
+                this.bar.Colors.ActiveFace = dark;
             }
             if ((this.savedColors.Flags & ItemOptions.Dark) == 0)
             {
-                this.bar.Colors.Dark = color2;
+                this.bar.Colors.Dark = dark;
             }
             this.bar.Colors.Flags = this.savedColors.Flags;
         }

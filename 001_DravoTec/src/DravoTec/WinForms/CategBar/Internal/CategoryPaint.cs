@@ -177,10 +177,10 @@ namespace DravoTec.WinForms.CategBar.Internal
 		public void Recalculate(IUIPaint uiPaint, Font font, bool force)
 		{
 			this.uiPainter = uiPaint;
-			IGraphicsEx bm = null;
+			IGraphicsEx gx = null;
 			if (this.categoryList != null && this.categoryList.categoryBar != null)
 			{
-				bm = this.categoryList.categoryBar.CreateGraphicsExt(null);
+				gx = this.categoryList.categoryBar.CreateGraphicsExt(null);
 			}
 			else
 			{
@@ -188,11 +188,11 @@ namespace DravoTec.WinForms.CategBar.Internal
 					return;
 				System.Windows.Forms.Label label = new System.Windows.Forms.Label();
 				Graphics g = label.CreateGraphics();
-				bm = new GraphicsEx(g);
+				gx = new GraphicsEx(g);
 				label.Dispose();
 			}
-			this.TextHeight = (int)font.GetHeight(bm.Graphics) + 2;
-			((IDisposable)bm).Dispose();
+			this.TextHeight = (int)font.GetHeight(gx.Graphics) + 2;
+			gx.Dispose();
 
 			Size szImg;
 			if (this.uiPainter != null && (this.drawFlags & Internal.CategoryPaint.PaintFlags.Icon) != 0)
