@@ -107,6 +107,7 @@ namespace Tests.Galnerel
         public void MarginRiskFiguresComeFromTheActivePortfolios()
         {
             var user = Investor();
+            user.UserPortfolia.Insert(0, new UserPortfolioDetails { IsActive = true });
             var margin = new ShortMarginSettingsDetails { DepositType = ShortMarginDepositType.Margin, InitialCoefficient = 1, SupportCoefficient = 1.25m, SurplusCoefficient = 1, LiquidationCoefficient = 1.15m };
             var deposit = user.GetShortMarginDepositMarketValue(ShortMarginDepositType.Margin);
 
@@ -133,8 +134,11 @@ namespace Tests.Galnerel
             };
             var shortSeller = new UserDetails { UserPortfolia = new List<UserPortfolioDetails> { shortPortfolio(), shortPortfolio() } };
             Assert.Equal(400m, shortSeller.ShortMarginGetShortSecurity(shortSettings));
-            user.UserPortfolia[0].IsActive = false;
+            shortSeller.UserPortfolia.Insert(0, new UserPortfolioDetails { IsActive = true, UserFinData = new UserFinancialDataDetails { ShortDebit = 300 } });
+            Assert.Equal(700m, shortSeller.ShortMarginGetShortSecurity(shortSettings));
+            user.UserPortfolia[1].IsActive = false;
             Assert.Equal(0m, user.ShortMarginGetMarginLoan(margin));
+            Assert.Equal(0m, user.GetMarketValueOfShortMarginShares(ShortMarginDepositType.Margin));
         }
 
         [Fact]
@@ -221,6 +225,8 @@ namespace Tests.Galnerel
             Assert.Equal("B", row.GetParam("Side", "x"));
             Assert.Equal("x", row.GetParam("None", "x"));
             Assert.Equal("&nbsp;&nbsp;42", OnlineObject.SetFieldLength("42", 4));
+            Assert.Equal(new string(' ', 10).Replace(" ", "&nbsp;"), OnlineObject.SetFieldLength("", 10));
+            Assert.Equal("x", new OnlineObject().GetParam("None", "x"));
 
             var response = new OnlineResponseDetails();
             response.AddObject(row);

@@ -28,6 +28,7 @@ namespace Tests.Galnerel
                 Assert.Contains("ivan@example.com", first.To.Single());
                 Assert.Contains("Subject: Report", first.Data);
                 Assert.Contains("report.txt", first.Data);
+                File.Open(attachment, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
                 Assert.Contains("maria@example.com", server.Received[1].To.Single());
                 Assert.Contains("Subject: Notice", server.Received[1].Data);
             }
@@ -72,6 +73,14 @@ namespace Tests.Galnerel
             Splasher.Close();
             for (int i = 0; i < 100 && !splash.IsDisposed && splash.Visible; i++)
                 Thread.Sleep(50);
+            Assert.False(Application.OpenForms.OfType<SpashForm>().Any(f => f.Visible));
+            for (int i = 0; i < 100 && !splash.IsDisposed; i++)
+                Thread.Sleep(50);
+            Assert.True(splash.IsDisposed);
+
+            Splasher.Show(typeof(SpashForm));
+            Splasher.Close();
+            Thread.Sleep(1000);
             Assert.False(Application.OpenForms.OfType<SpashForm>().Any(f => f.Visible));
         }
     }

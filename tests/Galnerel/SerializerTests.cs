@@ -47,6 +47,7 @@ namespace Tests.Galnerel
             Assert.Equal("No money", error.Message);
             Assert.Equal("Няма пари", error.MessageBG);
             Assert.Equal(ErrorType.Error, error.Type);
+            Assert.Equal(-1, new ErrorInfo(ErrorType.Error, "No money", new List<ExceptionLogDetails>()).Number);
         }
 
         [Fact]
@@ -76,6 +77,14 @@ namespace Tests.Galnerel
                 GALNERELWebSerializer.DataContractSerialize(new DealDetails { DealID = 9 }, typeof(DealDetails), contract);
                 Assert.Equal(9, ((DealDetails)GALNERELWebSerializer.DataContractlDeserialize(contract, typeof(DealDetails))).DealID);
                 Assert.Null(GALNERELWebSerializer.DataContractlDeserialize(Path.Combine(dir, "missing.xml"), typeof(DealDetails)));
+
+                File.WriteAllText(contract, "<DealDetails>");
+                Assert.Null(GALNERELWebSerializer.DataContractlDeserialize(contract, typeof(DealDetails)));
+                Assert.Throws<SerializationException>(() => GALNERELWebSerializer.DataContractSerialize(new OrderDetails(), typeof(DealDetails), contract));
+                Assert.Throws<MissingMethodException>(() => GALNERELWebSerializer.CreateXml(contract, typeof(string)));
+                Assert.Throws<MissingMethodException>(() => SerializerHelper.CreateXml(created, typeof(string)));
+                foreach (string written in new[] { contract, created })
+                    File.Open(written, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             }
             finally
             {

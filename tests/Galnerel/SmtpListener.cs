@@ -46,6 +46,9 @@ namespace Tests.Galnerel
             catch (ObjectDisposedException)
             {
             }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void Converse(Stream stream)

@@ -66,6 +66,7 @@ namespace Tests.Galnerel
                 Assert.Equal(length, password.Length);
                 Assert.All(password, c => Assert.Contains(c, alphabet));
             }
+            Assert.Equal(alphabet.Length, generator.GeneratePassword(5000).Distinct().Count());
         }
 
         private static void Fail()
@@ -77,6 +78,14 @@ namespace Tests.Galnerel
             catch (Exception inner)
             {
                 throw new ApplicationException("outer", inner);
+            }
+        }
+
+        private sealed class TracedException : Exception
+        {
+            public override string StackTrace
+            {
+                get { return "   at Orders.Send() in C:\\src\\Orders.cs:line 123"; }
             }
         }
 
@@ -105,6 +114,7 @@ namespace Tests.Galnerel
             var custom = Assert.Single(ExceptionHelper.GetExceptionEntry("note", method, 2, 7, LogType.Error, ModuleType.None));
             Assert.Equal("Custom message", custom.ExceptionName);
             Assert.Equal("UtilityTests", custom.TypeName);
+            Assert.Equal(123, ExceptionHelper.GetExceptionEntry(new TracedException(), method, null, 2, 7, LogType.Error, ModuleType.None)[0].LineNumber);
         }
 
         [Fact]
@@ -169,6 +179,7 @@ namespace Tests.Galnerel
                 Assert.Equal(2, trades.Count);
                 Assert.Equal("20080115000001234", trades[0].BSETradeNo);
                 Assert.Equal(new DateTime(2008, 1, 18), trades[1].SettlementDate);
+                File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             }
             finally
             {

@@ -107,6 +107,7 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
         public ErrorInfo(ErrorType type, string message, List<ExceptionLogDetails> log)
         {
             this.Type = type;
+            this.Number = -1;
             this.Message = message;
             this.MessageBody = string.Empty;
             this.Log = log;

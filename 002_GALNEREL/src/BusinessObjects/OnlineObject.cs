@@ -147,6 +147,7 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
 
         public string GetParam(string n)
         {
+            this.initParameters();
             foreach (OnlineParam o in parameters)
             {
                 if (o.name == n) return o.value;
@@ -273,7 +274,7 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
         {
             if (data.Length < length)
             {
-                string str = "       " + data;
+                string str = new string(' ', length) + data;
                 str = str.Substring(str.Length - length);
                 str = str.Replace(" ", "&nbsp;");
                 return str;

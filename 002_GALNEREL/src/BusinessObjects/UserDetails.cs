@@ -493,7 +493,7 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
                         continue;
                     }
 
-                    marketValueOfAllShort = upd.Shares.Where(a =>
+                    marketValueOfAllShort = (upd.Shares ?? new List<PortfolioDetails>()).Where(a =>
                         a.ShortQty.HasValue ||
                         a.ShortVirtualQty.HasValue).
                     Sum(w =>
@@ -527,7 +527,7 @@ namespace Veldetec.GALNEREL.Common.BusinessObjects
                 for (int i = 0; i < UserPortfolia.Count; i++)
                 {
                     upd = UserPortfolia[i];
-                    if (upd.Shares.Count > 0)
+                    if (upd.IsActive && upd.Shares != null && upd.Shares.Count > 0)
                     {
                         switch (depositType)
                         {

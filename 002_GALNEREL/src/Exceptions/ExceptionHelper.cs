@@ -260,7 +260,7 @@ namespace Veldetec.GALNEREL.Common.Exceptions
                 lineNumber = -1;
                 try
                 {
-                    lineNumber = Convert.ToInt32(lineNumb.Substring(0, lineNumb.Length - 2));
+                    lineNumber = Convert.ToInt32(lineNumb.TrimEnd());
                 }
                 catch (FormatException)
                 {

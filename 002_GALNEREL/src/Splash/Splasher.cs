@@ -19,9 +19,10 @@ namespace Veldetec.GALNEREL.Common.Splash
         private static string _caption = "GALNEREL Loading...";
         private static string tempStatus = string.Empty;
         private static int operationNumber = 0;
+        private static AutoResetEvent splashShown = new AutoResetEvent(false);
 
         /// <summary>
-        /// Creates new thread to start show the splash window.
+        /// Creates new thread to start show the splash window, and waits until the window is shown.
         /// </summary>
         /// <param name="SplashFormType">Specify custom class or default Form.</param>
         public static void Show(Type SplashFormType)
@@ -39,6 +40,7 @@ namespace Veldetec.GALNEREL.Common.Splash
                 splashThread.IsBackground = true;
                 splashThread.SetApartmentState(ApartmentState.STA);
                 splashThread.Start();
+                splashShown.WaitOne();
             }
         }
 
@@ -162,7 +164,11 @@ namespace Veldetec.GALNEREL.Common.Splash
                 splashInterface.SetOperationCount(operationNumber);
             }
 
-            splashForm.ShowDialog();
+            splashForm.Shown += delegate { splashShown.Set(); };
+            using (Form form = splashForm)
+            {
+                form.ShowDialog();
+            }
         }
 
         /// <summary>

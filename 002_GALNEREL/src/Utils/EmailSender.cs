@@ -6,24 +6,29 @@ namespace Veldetec.GALNEREL.Common.Utils
     {
         public void SendMail(string fromName, string fromMail, string toName, string toMail, string subject, string body, string[] attachmentPaths)
         {
-            MailMessage message = new MailMessage();
-            message.From = new MailAddress(fromMail, fromName);
-            message.To.Add(new MailAddress(toMail, toName));
-            message.Subject = subject;
-            message.Body = body;
-
-            if (attachmentPaths != null)
+            using (MailMessage message = new MailMessage())
+            using (message.Attachments)
             {
-                foreach (string attachmentPath in attachmentPaths)
+                message.From = new MailAddress(fromMail, fromName);
+                message.To.Add(new MailAddress(toMail, toName));
+                message.Subject = subject;
+                message.Body = body;
+
+                if (attachmentPaths != null)
                 {
-                    Attachment attachment = new Attachment(attachmentPath);
-                    message.Attachments.Add(attachment);
+                    foreach (string attachmentPath in attachmentPaths)
+                    {
+                        Attachment attachment = new Attachment(attachmentPath);
+                        message.Attachments.Add(attachment);
+                    }
+                }
+
+                using (SmtpClient smtpClient = new SmtpClient())
+                {
+                    smtpClient.EnableSsl = false;
+                    smtpClient.Send(message);
                 }
             }
-
-            SmtpClient smtpClient = new SmtpClient();
-            smtpClient.EnableSsl = false;
-            smtpClient.Send(message);
         }
     }
 }

@@ -523,9 +523,10 @@ namespace Veldetec.GALNEREL.Common.Utils
         {
             try
             {
-                FileStream fileStream = new FileStream(fileName, FileMode.Create);
-                new DataContractSerializer(T).WriteObject(fileStream, obj);
-                fileStream.Close();
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Create))
+                {
+                    new DataContractSerializer(T).WriteObject(fileStream, obj);
+                }
             }
             catch (Exception ex)
             {
@@ -541,12 +542,12 @@ namespace Veldetec.GALNEREL.Common.Utils
             object obj = null;
             try
             {
-                FileStream fileStream = new FileStream(fileName, FileMode.Open);
-                XmlDictionaryReader reader = XmlDictionaryReader.CreateTextReader(fileStream, new XmlDictionaryReaderQuotas());
-                DataContractSerializer contractSerializer = new DataContractSerializer(T);
-                obj = contractSerializer.ReadObject(reader, true);
-                reader.Close();
-                fileStream.Close();
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
+                using (XmlDictionaryReader reader = XmlDictionaryReader.CreateTextReader(fileStream, new XmlDictionaryReaderQuotas()))
+                {
+                    DataContractSerializer contractSerializer = new DataContractSerializer(T);
+                    obj = contractSerializer.ReadObject(reader, true);
+                }
             }
             catch (Exception)
             {
@@ -597,9 +598,10 @@ namespace Veldetec.GALNEREL.Common.Utils
         public static void CreateXml(string fileName, Type type)
         {
             XmlSerializer xmlSerializer = new XmlSerializer(type);
-            FileStream fileStream = new FileStream(fileName, FileMode.Create);
-            xmlSerializer.Serialize(fileStream, Activator.CreateInstance(type));
-            fileStream.Close();
+            using (FileStream fileStream = new FileStream(fileName, FileMode.Create))
+            {
+                xmlSerializer.Serialize(fileStream, Activator.CreateInstance(type));
+            }
         }
 
         /// <summary>

@@ -35,12 +35,14 @@ namespace Veldetec.GALNEREL.Common.Utils
             uint randomValue = 0;
 
             byte[] randomNumber = new byte[4];
-            RNGCryptoServiceProvider rngCryptoService = new RNGCryptoServiceProvider();
-            rngCryptoService.GetBytes(randomNumber);
+            using (RNGCryptoServiceProvider rngCryptoService = new RNGCryptoServiceProvider())
+            {
+                rngCryptoService.GetBytes(randomNumber);
+            }
             randomValue = BitConverter.ToUInt32(randomNumber, 0);
 
-            double divisor = randomValue / (double)UInt32.MaxValue;
-            double multiplied = divisor * maxNumber;
+            double divisor = randomValue / ((double)UInt32.MaxValue + 1);
+            double multiplied = divisor * (maxNumber + 1);
             result = (uint)multiplied;
 
             return result;

@@ -159,9 +159,10 @@ namespace Veldetec.GALNEREL.Common.Utils
         public static void CreateXml(string fileName, Type type)
         {
             XmlSerializer serializer = new XmlSerializer(type);
-            FileStream fileStream = new FileStream(fileName, FileMode.Create);
-            serializer.Serialize(fileStream, Activator.CreateInstance(type));
-            fileStream.Close();
+            using (FileStream fileStream = new FileStream(fileName, FileMode.Create))
+            {
+                serializer.Serialize(fileStream, Activator.CreateInstance(type));
+            }
         }
 
         public static void GenerateXmlFile(string fileName, object result)

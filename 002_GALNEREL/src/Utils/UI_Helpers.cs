@@ -648,10 +648,11 @@ namespace Veldetec.GALNEREL.Common.Utils
         public static List<ClosedTradesDetails> ParseClosedTrades(string file)
         {
             // Read all trades from the file and split the lines by new line character
-            System.IO.StreamReader reader = new System.IO.StreamReader(file);
-
             string text = null;
-            text = reader.ReadToEnd();
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(file))
+            {
+                text = reader.ReadToEnd();
+            }
 
             string[] lines = text.Trim().Split('\n');
 
