@@ -34,10 +34,30 @@ namespace Tests.DravoTec
                 Rectangle client = ((ICategory)lists[2]).Bounds;
                 Assert.True(client.Top >= categories[2].Bounds.Bottom && client.Height > 0);
                 Assert.True(categories[1].Bounds.Bottom <= categories[2].Bounds.Top);
+                categories[2].Client = null;
+                host.Paint();
+                Assert.Empty(categories[2]);
 
                 categories.Clear();
                 Assert.Equal(0, categories.Count);
                 Assert.Null(categories[0]);
+            }
+        }
+
+        private static Bitmap Solid(Color color)
+        {
+            var strip = new Bitmap(16, 16);
+            using (var g = Graphics.FromImage(strip))
+                g.Clear(color);
+            return strip;
+        }
+
+        private static int PixelAt(BarHost host, int x, int y)
+        {
+            using (var shot = new Bitmap(host.Bar.Width, host.Bar.Height))
+            {
+                host.Bar.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
+                return shot.GetPixel(x, y).ToArgb();
             }
         }
 
@@ -60,6 +80,16 @@ namespace Tests.DravoTec
                 list.SelectedIndex = 99;
                 Assert.Equal(1, list.SelectedIndex);
                 Assert.Equal(16, list.paint.SizeImage.Height);
+
+                list.Items[0].Picture = 0;
+                list.ImageSmall = Solid(Color.Red);
+                list.ImageSmall = Solid(Color.Blue);
+                Rectangle icon = list.paint.GetIconRect(BarHost.ItemOrigin(list, 0), list.Items[0]);
+                Assert.Equal(Color.Blue.ToArgb(), PixelAt(host, icon.X + 8, icon.Y + 8));
+                list.ImageSmall = null;
+                list.ImageSmall = Solid(Color.Green);
+                list.Items[0].state |= CategoryItem.Flags.Selector;
+                Assert.Equal(Color.Green.ToArgb(), PixelAt(host, icon.X + 19, icon.Y + 8));
 
                 list.Mode = CategoryListMode.IconView;
                 list.ImageBig = new Bitmap(128, 32);
@@ -266,6 +296,7 @@ namespace Tests.DravoTec
             using (var host = new BarHost())
             {
                 var colors = host.Bar.Colors;
+                host.Bar.Painter = null;
                 colors.SetColorVariations(Color.SteelBlue);
                 Assert.Equal(Color.FromArgb(62, 114, 158).ToArgb(), colors.Dark.ToArgb());
                 Assert.Equal(Color.FromArgb(78, 146, 202).ToArgb(), colors.Light.ToArgb());
@@ -275,6 +306,8 @@ namespace Tests.DravoTec
                 host.Bar.Style = CategoryBarStyle.WinXP;
                 Assert.Equal(Color.SteelBlue, colors.Face);
                 Assert.Equal(Color.Red, colors.Text);
+                host.Bar.Painter = null;
+                Assert.Equal(Color.FromArgb(62, 114, 158).ToArgb(), colors.Dark.ToArgb());
                 host.Bar.Style = CategoryBarStyle.Standard;
                 Assert.Equal(Color.SteelBlue, colors.Face);
 

@@ -464,6 +464,7 @@ namespace DravoTec.WinForms.CategBar
 				gx.Graphics.SetClip(clientArea);
 				selected.CategoryClient.Paint(gx, clientBounds, ColorsOf(selected));
 				gx.Clip = clip;
+				clip.Dispose();
 			}
 			if (Border == DockBorder.Static)
 				using (Pen pen = new Pen(colors.Dark))

@@ -217,6 +217,10 @@ namespace DravoTec.WinForms.CategBar
 		{
 			mask.Dispose();
 			border.Dispose();
+			foreach (PainterSegment set in areaSet)
+			{
+				set.Release();
+			}
 			
 			if (inactive != null)
 			{

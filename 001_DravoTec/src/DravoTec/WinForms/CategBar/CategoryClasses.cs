@@ -136,7 +136,8 @@ public sealed class Category : System.Collections.IEnumerable, DravoTec.WinForms
             }
             CategoryClient = value;
             MouseHandler = value as IDockableBarMouse;
-            CategoryClient.Category = this;
+            if (CategoryClient != null)
+                CategoryClient.Category = this;
             if (replace) {
                 Bar.ActivateCategoryWithRepaint(this, CategoryStates.Active | CategoryStates.Added, false);
             }
@@ -221,7 +222,7 @@ public sealed class Category : System.Collections.IEnumerable, DravoTec.WinForms
     }
     System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
     {
-        return CategoryClient.GetEnumerator ();
+        return CategoryClient != null ? CategoryClient.GetEnumerator () : new object [0].GetEnumerator ();
     }
     int DravoTec.WinForms.Internal.IUIObject.GetCommandMenu()
     {

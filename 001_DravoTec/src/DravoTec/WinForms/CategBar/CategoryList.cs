@@ -76,11 +76,15 @@ namespace DravoTec.WinForms.CategBar
             set
             {
                 m_imageBig = value;
-                if(m_paintImageBig == null && m_imageBig != null)
+                if (m_imageBig == null)
+                    m_paintImageBig = null;
+                else
                 {
-                    m_paintImageBig = new PaintXP();
+                    if (m_paintImageBig == null)
+                        m_paintImageBig = new PaintXP();
                     m_paintImageBig.SetImage(m_imageBig, 32, 32);
                 }
+                paint.styleFlags |= CategoryPaint.Flags.Dirty;
             }
         }
 
@@ -91,13 +95,18 @@ namespace DravoTec.WinForms.CategBar
             set
             {
                 m_imageSmall = value;
-                if(m_paintImageSmall == null && m_imageSmall != null)
+                if (m_imageSmall == null)
+                    m_paintImageSmall = null;
+                else
                 {
-                    m_paintImageSmall = new PaintXP();
+                    if (m_paintImageSmall == null)
+                        m_paintImageSmall = new PaintXP();
                     m_paintImageSmall.SetImage(m_imageSmall, 16, 16);
+                    paint.drawFlags |= CategoryPaint.PaintFlags.Icon;
                 }
                 if (m_imageSmall == null)
                     paint.drawFlags &= ~CategoryPaint.PaintFlags.Icon;
+                paint.styleFlags |= CategoryPaint.Flags.Dirty;
             }
         }
 

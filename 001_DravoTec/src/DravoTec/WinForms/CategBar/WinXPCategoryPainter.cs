@@ -210,6 +210,10 @@ namespace DravoTec.WinForms.CategBar
             {
                 this.bar.Colors.ActiveFace = this.savedColors.ActiveFace;
             }
+            if ((colorFlags & ItemOptions.Dark) == 0)
+            {
+                this.bar.Colors.Dark = this.savedColors.Dark;
+            }
             this.bar.Colors.Flags = colorFlags;
             this.bar.BorderGaps = this.savedBorderGaps;
         }

@@ -101,7 +101,7 @@ namespace DravoTec.WinForms.Internal
 
 			if (index < 0 || strip == null || (index + 1) * cell.Width > strip.Width)
 				return;
-			Rectangle dest = new Rectangle(r.X + (r.Height - cell.Width) / 2, r.Y + (r.Height - cell.Height) / 2, cell.Width, cell.Height);
+			Rectangle dest = new Rectangle(r.X + (r.Width - cell.Width) / 2, r.Y + (r.Height - cell.Height) / 2, cell.Width, cell.Height);
 			gx.Graphics.DrawImage(strip, dest, index * cell.Width, 0, cell.Width, cell.Height, GraphicsUnit.Pixel);
 		}
 

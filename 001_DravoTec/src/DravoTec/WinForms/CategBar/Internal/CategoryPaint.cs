@@ -162,6 +162,7 @@ namespace DravoTec.WinForms.CategBar.Internal
 			if (this.clipRegion != null)
 			{
 				gx.Clip = this.savedClip;
+				this.savedClip.Dispose();
 				this.clipRegion.Dispose();
 			}
 		}
