@@ -96,7 +96,10 @@ namespace DravoTec.WinForms.CategBar
             {
                 m_imageSmall = value;
                 if (m_imageSmall == null)
+                {
                     m_paintImageSmall = null;
+                    paint.drawFlags &= ~CategoryPaint.PaintFlags.Icon;
+                }
                 else
                 {
                     if (m_paintImageSmall == null)
@@ -104,8 +107,6 @@ namespace DravoTec.WinForms.CategBar
                     m_paintImageSmall.SetImage(m_imageSmall, 16, 16);
                     paint.drawFlags |= CategoryPaint.PaintFlags.Icon;
                 }
-                if (m_imageSmall == null)
-                    paint.drawFlags &= ~CategoryPaint.PaintFlags.Icon;
                 paint.styleFlags |= CategoryPaint.Flags.Dirty;
             }
         }
